@@ -105,6 +105,8 @@ namespace Fenrodex
 				markersXml.LoadXml(testdata);
 				if (!DesignMode)
 					MessageBox.Show("Created event file curtainCall.xml");
+				// Saved by timer1 once the days are built.
+				changingUpdate = 1;
 			}
 			x1=Width-20;
 			// Eight equal bands fit the height less a 30 pixel margin: seven day rows plus room
@@ -162,7 +164,7 @@ namespace Fenrodex
 		private void saveMarkers()
 		{
 			//this process could be done with XmlDocument but I'm going to use XmlTextWriter instead
-			XmlTextWriter xml = new XmlTextWriter("CurtainCall.xml",null);
+			XmlTextWriter xml = new XmlTextWriter("curtainCall.xml",null);
 			xml.Formatting = Formatting.Indented;
 			xml.Indentation = 4;
 			xml.WriteStartElement("events");

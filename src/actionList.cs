@@ -290,6 +290,7 @@ namespace Fenrodex
       this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
       this.Name = "ActionSelectorForm";
       this.ShowIcon = false;
+      this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
       this.Text = "ActionSelectorForm";
       this.TopMost = true;
       this.ResumeLayout(false);

@@ -500,7 +500,7 @@ namespace Fenrodex.Peldavia
             {
                 dataGridView1["Address", r].Value = "+" + r.ToString();
                 dataGridView1["Description", r].Value = inputRegisterNames[r];
-                dataGridView1["Vtype", r].Value = inputRegisterFormat[r];
+                dataGridView1["vType", r].Value = inputRegisterFormat[r];
             }
 
             parameterGrid.RowCount = holdingRegisterNames.Count + 1;
@@ -690,12 +690,11 @@ namespace Fenrodex.Peldavia
                             else
                             {
                                 // Version attributes are decimal text, major.minor. Only one
-                                // fractional digit counts, so "3.3" gives 3 and 3.
-                                // Convert.ToUInt16 rounds to nearest, so a minor digit of 5 or
-                                // more in a value such as "2.5" changes the major part.
+                                // fractional digit counts, so "3.3" gives 3 and 3. The major part
+                                // is truncated, and the minor part rounded to absorb float error.
                                 float software = float.Parse(n.Attribute("software").Value, cie);
                                 // rather rough way to take fractions..
-                                UInt16 vmaj = Convert.ToUInt16(software);
+                                UInt16 vmaj = (UInt16)software;
                                 UInt16 vmin = Convert.ToUInt16((software - vmaj) * 10);
 
                                 if ((softwareMajor == vmaj) && (softwareMinor == vmin))
@@ -703,7 +702,7 @@ namespace Fenrodex.Peldavia
                                     if (n.Attribute("as") != null)
                                     {
                                         float asver = float.Parse(n.Attribute("as").Value, cie);
-                                        UInt16 amaj = Convert.ToUInt16(asver);
+                                        UInt16 amaj = (UInt16)asver;
                                         UInt16 amin = Convert.ToUInt16((asver - amaj) * 10);
 
                                         //Redirection
@@ -794,7 +793,7 @@ namespace Fenrodex.Peldavia
 
                     CultureInfo cie = new System.Globalization.CultureInfo("en-GB");
                     float swr = float.Parse(x.Attribute("software").Value, cie);
-                    UInt16 vmaj = Convert.ToUInt16(swr);
+                    UInt16 vmaj = (UInt16)swr;
                     UInt16 vmin = Convert.ToUInt16((swr - vmaj) * 10);
 
                     return getDeviceXmlAs(d, vmaj, vmin, 15);
@@ -1125,9 +1124,8 @@ namespace Fenrodex.Peldavia
         {
             List<byte> hexData = new List<byte>();
             
-            // The image is built from lastRegisters, the latest input-register poll, and not from
-            // holdingRegisters.
-            if(lastRegisters==null)
+            // The image is built from holdingRegisters, the latest holding-register read.
+            if(holdingRegisters==null)
                 MessageBox.Show("No Data");
             else
             {
@@ -1139,10 +1137,10 @@ namespace Fenrodex.Peldavia
                     string name = "(c)Peldavia".PadRight(40);
                     for (int i = 0; i < name.Length; i++) hexData.Add((byte)name[i]);
 
-                    for (int r = 20;r < lastRegisters.Length; r++)
+                    for (int r = 20;r < holdingRegisters.Length; r++)
                     {
-                        hexData.Add((byte)(lastRegisters[r] & 0xff));
-                        hexData.Add((byte)(lastRegisters[r] >> 8));
+                        hexData.Add((byte)(holdingRegisters[r] & 0xff));
+                        hexData.Add((byte)(holdingRegisters[r] >> 8));
                     }
 
                     // Each copy is padded with zeros to the next 512-byte boundary. The result is

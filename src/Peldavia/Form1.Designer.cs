@@ -67,9 +67,9 @@ namespace Fenrodex.Peldavia {
             this.openLogFileDialog = new System.Windows.Forms.OpenFileDialog();
             this.timerSplash = new System.Windows.Forms.Timer(this.components);
             this.acModbus1 = new ACModbus();
-            this.chartArea3 = new Fenrodex.Peldavia.chartArea();
-            this.chartArea2 = new Fenrodex.Peldavia.chartArea();
-            this.chartArea1 = new Fenrodex.Peldavia.chartArea();
+            this.chartArea3 = new Fenrodex.chartArea();
+            this.chartArea2 = new Fenrodex.chartArea();
+            this.chartArea1 = new Fenrodex.chartArea();
             this.weatherCompGraph = new Fenrodex.Peldavia.weatherCompensationProfile();
             this.splitContainer1.Panel1.SuspendLayout();
             this.splitContainer1.Panel2.SuspendLayout();
@@ -190,6 +190,7 @@ namespace Fenrodex.Peldavia {
             this.logToolStripMenuItem,
             this.chartToolStripMenuItem,
             this.timerToolStripMenuItem});
+            this.menuStrip1.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(317, 24);

@@ -1,0 +1,51 @@
+using System;
+using System.Windows.Forms;
+using Modbus.Device;
+
+namespace Fenrodex.Peldavia.CurtainCall
+{
+    /// <summary>
+    /// The 7-Day Timer window. It hosts the weekly schedule, ticks it every second and shows the
+    /// next event. Closing only hides it, so the schedule keeps running.
+    /// </summary>
+    public partial class CCForm : Form
+    {
+        public CCForm()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// The master through which the schedule's actions are written.
+        /// </summary>
+        internal void connect(ModbusMaster master)
+        {
+            timePanel1.master = master;
+        }
+
+        private void timerTick_Tick(object sender, EventArgs e)
+        {
+            labelNext.Text = timePanel1.tick();
+        }
+
+        private void CCForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                Hide();
+            }
+        }
+
+        private void CCForm_VisibleChanged(object sender, EventArgs e)
+        {
+            if (!Visible)
+                timePanel1.deactivate();
+        }
+
+        private void CCForm_Deactivate(object sender, EventArgs e)
+        {
+            timePanel1.deactivate();
+        }
+    }
+}

@@ -1,0 +1,149 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Fenrodex.Peldavia;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Peldavia.Tests
+{
+    /// <summary>
+    /// The program's main window as a user starts it, in the tests' working folder (config.xml,
+    /// actions.xml and COM3, the simulated controller, are there). It also answers the modal
+    /// dialogs the program opens: message boxes are recorded and answered with Reply, and a
+    /// handler given to On answers the next form of its type.
+    /// </summary>
+    internal sealed class App : IDisposable
+    {
+        public readonly Form1 Form = new Form1();
+        public readonly List<string> Messages = new List<string>();
+        public DialogResult Reply = DialogResult.OK;
+        private readonly Dictionary<Type, Action<Form>> handlers = new Dictionary<Type, Action<Form>>();
+        private readonly System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer();
+
+        public App()
+        {
+            answer.Interval = 50;
+            answer.Tick += answerDialogs;
+            answer.Start();
+            Form.Show();
+            Pump(100);
+        }
+
+        public ACModbus Modbus
+        {
+            get { return Find<ACModbus>("acModbus1"); }
+        }
+
+        public static string Port
+        {
+            get { return Path.GetFullPath("COM3"); }
+        }
+
+        /// <summary>
+        /// One of Form1's controls.
+        /// </summary>
+        public T Find<T>(string name)
+        {
+            return Field<T>(Form, name);
+        }
+
+        public static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        /// <summary>
+        /// Raises a control's own event the way a user's action would, through its protected
+        /// On... method.
+        /// </summary>
+        public static void Raise(Control control, string onEvent, EventArgs e)
+        {
+            MethodInfo method = null;
+            for (Type t = control.GetType(); method == null; t = t.BaseType)
+                method = t.GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+            method.Invoke(control, new object[] { e });
+        }
+
+        public void On<T>(Action<T> handler) where T : Form
+        {
+            handlers[typeof(T)] = f => handler((T)f);
+        }
+
+        /// <summary>
+        /// Connects the way Form1 does when the port is ticked, and lets the map be read.
+        /// </summary>
+        public ACModbus Connect()
+        {
+            ACModbus modbus = Modbus;
+            modbus.connect("COM3", 9600);
+            Assert.True(modbus.port.IsOpen);
+            Poll(2);
+            return modbus;
+        }
+
+        /// <summary>
+        /// Polls as Form1's timer2 does, and returns the last report.
+        /// </summary>
+        public string Poll(int times)
+        {
+            string report = "";
+            for (int i = 0; i < times; i++)
+                report = Modbus.updatePoll();
+            return report;
+        }
+
+        public static void Pump(int milliseconds)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            do
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            while (watch.ElapsedMilliseconds < milliseconds);
+        }
+
+        /// <summary>
+        /// Makes the simulated controller report these input registers, then waits for it to
+        /// read them. An empty call ends the overrides.
+        /// </summary>
+        public static void Override(params string[] lines)
+        {
+            File.WriteAllLines(Environment.GetEnvironmentVariable("CONTROLLER_OVERRIDE"), lines);
+            Thread.Sleep(1300);
+        }
+
+        private void answerDialogs(object sender, EventArgs e)
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+            {
+                Action<Form> handler;
+                if (f.GetType().Name == "MessageBoxForm")
+                {
+                    Messages.Add(f.Text + ": " + Field<string>(f, "msgbox_text"));
+                    f.DialogResult = Reply;
+                }
+                else if (handlers.TryGetValue(f.GetType(), out handler))
+                {
+                    handlers.Remove(f.GetType());
+                    handler(f);
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            Modbus.disconnect();
+            Form.Close();
+            Form.Dispose();
+            answer.Dispose();
+        }
+    }
+}
