@@ -56,5 +56,24 @@ namespace Peldavia.Tests
                 Assert.DoesNotContain("Serial port (COM7)", ports.Items.Cast<string>());
             }
         }
+
+        [Fact]
+        public void AdvancedModeShowsTheExtraReadingsAndExitCloses()
+        {
+            using (App app = new App())
+            {
+                AircurtainPage page = app.Modbus.aircurtainPage1;
+                Assert.True(page.labelAT.Visible);
+                Assert.False(page.labelNTC1.Visible);
+                app.Find<ToolStripMenuItem>("menuItemAdvanced").PerformClick();
+                Assert.True(page.labelNTC1.Visible);
+                Assert.True(page.labelFaults.Visible);
+                app.Find<ToolStripMenuItem>("menuItemAdvanced").PerformClick();
+                Assert.False(page.labelDipSwitches.Visible);
+
+                app.Find<ToolStripMenuItem>("exitToolStripMenuItem1").PerformClick();
+                Assert.False(app.Form.Visible);
+            }
+        }
     }
 }

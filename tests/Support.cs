@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Fenrodex.Peldavia;
 using Xunit;
 
@@ -24,7 +25,8 @@ namespace Peldavia.Tests
         public readonly Form1 Form = new Form1();
         public readonly List<string> Messages = new List<string>();
         public DialogResult Reply = DialogResult.OK;
-        private readonly Dictionary<Type, Action<Form>> handlers = new Dictionary<Type, Action<Form>>();
+        private readonly Dictionary<string, Action<Form>> handlers = new Dictionary<string, Action<Form>>();
+        private Exception failure;
         private readonly System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer();
 
         public App()
@@ -56,7 +58,10 @@ namespace Peldavia.Tests
 
         public static T Field<T>(object target, string name)
         {
-            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+            FieldInfo field = null;
+            for (Type t = target.GetType(); field == null; t = t.BaseType)
+                field = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+            return (T)field.GetValue(target);
         }
 
         /// <summary>
@@ -73,7 +78,34 @@ namespace Peldavia.Tests
 
         public void On<T>(Action<T> handler) where T : Form
         {
-            handlers[typeof(T)] = f => handler((T)f);
+            handlers[typeof(T).Name] = f => handler((T)f);
+        }
+
+        /// <summary>
+        /// Answers the next file dialog with this file.
+        /// </summary>
+        public void OnFile(string path)
+        {
+            handlers["DialogForm"] = f =>
+            {
+                object dialog = Field<object>(f, "owner");
+                Field<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                Field<Button>(dialog, "openSaveButton").PerformClick();
+            };
+        }
+
+        /// <summary>
+        /// Ticks a port in the port list, as a user does, once the list shows it.
+        /// </summary>
+        public void TickPort(string name, bool check)
+        {
+            CheckedListBox ports = Find<CheckedListBox>("checkedListCommPorts");
+            if (!ports.Items.Contains(name))
+                Pump(2300);
+            int index = ports.Items.IndexOf(name);
+            ports.SetItemChecked(index, check);
+            ports.SelectedIndex = -1;
+            ports.SelectedIndex = index;
         }
 
         /// <summary>
@@ -120,6 +152,32 @@ namespace Peldavia.Tests
             Thread.Sleep(1300);
         }
 
+        /// <summary>
+        /// Puts another config.xml in place for the App started inside, and the shipped one back
+        /// afterwards.
+        /// </summary>
+        public static IDisposable Config(XDocument config)
+        {
+            File.Copy("config.xml", "config.xml.shipped", true);
+            config.Save("config.xml");
+            return new Restore(() => File.Copy("config.xml.shipped", "config.xml", true));
+        }
+
+        private sealed class Restore : IDisposable
+        {
+            private readonly Action restore;
+
+            public Restore(Action action)
+            {
+                restore = action;
+            }
+
+            public void Dispose()
+            {
+                restore();
+            }
+        }
+
         private void answerDialogs(object sender, EventArgs e)
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
@@ -130,10 +188,23 @@ namespace Peldavia.Tests
                     Messages.Add(f.Text + ": " + Field<string>(f, "msgbox_text"));
                     f.DialogResult = Reply;
                 }
-                else if (handlers.TryGetValue(f.GetType(), out handler))
+                else if (handlers.TryGetValue(f.GetType().Name, out handler))
                 {
-                    handlers.Remove(f.GetType());
-                    handler(f);
+                    handlers.Remove(f.GetType().Name);
+                    try
+                    {
+                        handler(f);
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex;
+                        f.DialogResult = DialogResult.Cancel;
+                    }
+                }
+                else if (f.Modal)
+                {
+                    failure = new Exception("Unexpected dialog " + f.GetType().Name + " " + f.Text);
+                    f.DialogResult = DialogResult.Cancel;
                 }
             }
         }
@@ -144,6 +215,8 @@ namespace Peldavia.Tests
             Form.Close();
             Form.Dispose();
             answer.Dispose();
+            if (failure != null)
+                throw new Exception("A dialog's check failed", failure);
         }
     }
 }
