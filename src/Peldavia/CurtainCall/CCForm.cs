@@ -43,9 +43,14 @@ namespace Fenrodex.Peldavia.CurtainCall
                 timePanel1.deactivate();
         }
 
+        /// <summary>
+        /// Switching to another window hides the action selector, but the selector's own popup
+        /// takes the activation too and must stay.
+        /// </summary>
         private void CCForm_Deactivate(object sender, EventArgs e)
         {
-            timePanel1.deactivate();
+            if (!(ActiveForm is ActionSelectorForm))
+                timePanel1.deactivate();
         }
     }
 }
