@@ -46,14 +46,12 @@ namespace Peldavia.Tests
             {
                 CheckedListBox ports = app.Find<CheckedListBox>("checkedListCommPorts");
                 File.WriteAllText("COM7", "");
-                App.Pump(2300);
+                Assert.True(App.Until(() => ports.Items.Contains("Serial port (COM7)")));
                 Assert.Contains("Serial port (COM3)", ports.Items.Cast<string>());
-                Assert.Contains("Serial port (COM7)", ports.Items.Cast<string>());
                 Assert.Contains("[log file]", ports.Items.Cast<string>());
 
                 File.Delete("COM7");
-                App.Pump(2300);
-                Assert.DoesNotContain("Serial port (COM7)", ports.Items.Cast<string>());
+                Assert.True(App.Until(() => !ports.Items.Contains("Serial port (COM7)")));
             }
         }
 

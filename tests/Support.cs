@@ -100,8 +100,7 @@ namespace Peldavia.Tests
         public void TickPort(string name, bool check)
         {
             CheckedListBox ports = Find<CheckedListBox>("checkedListCommPorts");
-            if (!ports.Items.Contains(name))
-                Pump(2300);
+            Until(() => ports.Items.Contains(name));
             int index = ports.Items.IndexOf(name);
             ports.SetItemChecked(index, check);
             ports.SelectedIndex = -1;
@@ -131,6 +130,17 @@ namespace Peldavia.Tests
             return report;
         }
 
+        /// <summary>
+        /// Runs the message loop until the condition holds, for 8 s at most.
+        /// </summary>
+        public static bool Until(Func<bool> condition)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!condition() && watch.ElapsedMilliseconds < 8000)
+                Pump(50);
+            return condition();
+        }
+
         public static void Pump(int milliseconds)
         {
             Stopwatch watch = Stopwatch.StartNew();
@@ -149,7 +159,7 @@ namespace Peldavia.Tests
         public static void Override(params string[] lines)
         {
             File.WriteAllLines(Environment.GetEnvironmentVariable("CONTROLLER_OVERRIDE"), lines);
-            Thread.Sleep(1300);
+            Thread.Sleep(2100);
         }
 
         /// <summary>

@@ -68,13 +68,16 @@ namespace Peldavia.Tests
                 int at = (int)DateTime.Now.TimeOfDay.TotalSeconds + 4;
                 schedule(day(0), at, "Off", day(0), at + 3600, "On");
                 TimePanel1 panel = open(app);
-                App.Pump(1100);
-                Assert.Matches("^Off : " + day(0) + " [0-9:]{8} \\( [0-9] seconds \\)$", App.Field<Label>(app.Find<CCForm>("CurtainCallForm"), "labelNext").Text);
+                Label next = App.Field<Label>(app.Find<CCForm>("CurtainCallForm"), "labelNext");
+                App.Until(() => next.Text != "-");
+                Assert.Matches("^Off : " + day(0) + " [0-9:]{8} \\( [0-9] seconds \\)$", next.Text);
 
-                App.Pump(4500);
-                app.Modbus.reqHolding(null, null);
-                app.Poll(1);
-                Assert.Equal(2, app.Modbus.holdingRegisters[3]);
+                Assert.True(App.Until(() =>
+                {
+                    app.Modbus.reqHolding(null, null);
+                    app.Poll(1);
+                    return app.Modbus.holdingRegisters[3] == 2;
+                }));
 
                 timeMarker on = marker(panel, day(0), 1);
                 App.Raise(panel, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, (int)(on.headerBox.Left + on.headerBox.Width / 2), (int)(on.headerBox.Top + on.headerBox.Height / 2), 0));
