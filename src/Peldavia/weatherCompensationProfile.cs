@@ -20,7 +20,7 @@ namespace Fenrodex.Peldavia
         private ushort[] profile;
         private ushort lat0, lat100;
         private bool locked = true;
-        private bool hasDipSwitch = false;
+        private bool dipSwitchSeen = false;
         private bool weatherCompOn = false;
         private PointF? live;
 
@@ -61,7 +61,7 @@ namespace Fenrodex.Peldavia
         internal void postRegisters(AircurtainPage page, bool hasEEprom, bool hasDipSwitch)
         {
             if (hasDipSwitch)
-                this.hasDipSwitch = true;
+                dipSwitchSeen = true;
             weatherCompOn = page.dipSwitches.weatherComp;
             channel outside = page.lines["Outside"];
             channel power = page.lines["PWR"];
@@ -85,7 +85,7 @@ namespace Fenrodex.Peldavia
         {
             profile = null;
             locked = true;
-            hasDipSwitch = false;
+            dipSwitchSeen = false;
             live = null;
             editPending = false;
             dragging = -1;
@@ -116,7 +116,7 @@ namespace Fenrodex.Peldavia
             string state = profile == null ? "No profile read" : (locked ? "Locked" : "Unlocked");
             if (editPending)
                 state += ", change waiting to be written";
-            if (hasDipSwitch)
+            if (dipSwitchSeen)
                 state += weatherCompOn ? ", weather compensation DIP switch ON" : ", weather compensation DIP switch OFF";
             g.DrawString(state, Font, Brushes.DimGray, 10, 35);
 
