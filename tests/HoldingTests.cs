@@ -148,6 +148,22 @@ namespace Peldavia.Tests
         }
 
         [Fact]
+        public void CancellingThePickFallsBackToTheBuiltInMapWithAMessage()
+        {
+            XDocument config = XDocument.Load("config.xml");
+            config.Root.Element("device").SetAttributeValue("software", "8.0");
+            using (App.Config(config))
+            using (App app = new App())
+            {
+                app.On<XMLDevicePick>(pick => pick.DialogResult = DialogResult.Cancel);
+                app.Connect();
+                Assert.Equal(new[] { "XML database: Device 0x82  V9.0 is missing from database" }, app.Messages);
+                Assert.Equal("sw:s/w version", app.Modbus.holdingRegisterNames[11]);
+                Assert.Equal("Update : 1", app.Poll(1));
+            }
+        }
+
+        [Fact]
         public void AVersionEntryRedirectsAsAnotherWithItsOwnChanges()
         {
             XDocument config = XDocument.Load("config.xml");
