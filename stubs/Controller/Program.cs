@@ -168,11 +168,7 @@ namespace AircurtainController
                 }
                 update();
             }
-            byte[] frame = new byte[answer.Count + 2];
-            answer.CopyTo(frame);
-            ushort crc = Crc.Compute(frame, answer.Count);
-            frame[answer.Count] = (byte)crc;
-            frame[answer.Count + 1] = (byte)(crc >> 8);
+            byte[] frame = Crc.Frame(answer.ToArray(), answer.Count);
             port.Write(frame, 0, frame.Length);
         }
 

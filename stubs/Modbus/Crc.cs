@@ -1,5 +1,7 @@
 // Stand-in code (stubs/): the CRC-16/Modbus that the RTU master and the simulated controller
 // both put at the end of each frame.
+using System;
+
 namespace Modbus.Device
 {
     internal static class Crc
@@ -18,6 +20,19 @@ namespace Modbus.Device
                     crc = (crc & 1) != 0 ? (ushort)((crc >> 1) ^ 0xA001) : (ushort)(crc >> 1);
             }
             return crc;
+        }
+
+        /// <summary>
+        /// The first count bytes of message followed by their CRC: a frame ready to send.
+        /// </summary>
+        internal static byte[] Frame(byte[] message, int count)
+        {
+            byte[] frame = new byte[count + 2];
+            Array.Copy(message, frame, count);
+            ushort crc = Compute(message, count);
+            frame[count] = (byte)crc;
+            frame[count + 1] = (byte)(crc >> 8);
+            return frame;
         }
 
         /// <summary>

@@ -26,11 +26,7 @@ namespace Modbus.Device
         /// </summary>
         internal byte[] Request(params byte[] message)
         {
-            byte[] frame = new byte[message.Length + 2];
-            message.CopyTo(frame, 0);
-            ushort crc = Crc.Compute(message, message.Length);
-            frame[message.Length] = (byte)crc;
-            frame[message.Length + 1] = (byte)(crc >> 8);
+            byte[] frame = Crc.Frame(message, message.Length);
 
             for (int attempt = 0; ; attempt++)
             {
