@@ -1,3 +1,6 @@
+using System;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -22,6 +25,13 @@ namespace Peldavia.Tests
                 Assert.True(app.Modbus.port.IsOpen);
                 Assert.StartsWith("Update : ", status.Text);
                 Assert.Equal("unlock", app.Modbus.holdingRegisterNames[0]);
+
+                // Three minutes of samples in the 1 Min view: the window follows the newest one.
+                app.Find<DomainUpDown>("domainUpDown1").SelectedIndex = 14;
+                app.Modbus.aircurtainPage1.tickCountZero = DateTime.Now.AddMinutes(-3).Ticks;
+                App.Pump(2500);
+                Fenrodex.chartArea top = app.Find<Fenrodex.chartArea>("chartArea1");
+                Assert.InRange(app.Modbus.aircurtainPage1.lastpoint - top.secondsAtX0, 0, top.secondsOnGraph);
 
                 app.Find<ToolStripMenuItem>("menuBaud19200").PerformClick();
                 App.Pump(2500);
@@ -174,9 +184,11 @@ namespace Peldavia.Tests
                 Assert.True(modbus.coils[6]);
                 App.Raise(coils, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 10, y, 0));
                 Assert.False(modbus.coils[6]);
-                App.Raise(coils, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 2, 150, y, 0));
+                App.Raise(coils, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 150, y, 0));
+                Assert.False(modbus.coils[6]);
+                App.Raise(coils, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 150, y, 0));
                 Assert.True(modbus.coils[6]);
-                App.Raise(coils, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 2, 150, y, 0));
+                App.Raise(coils, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 150, y, 0));
                 Assert.False(modbus.coils[6]);
             }
         }
@@ -190,6 +202,21 @@ namespace Peldavia.Tests
                 app.Find<ToolStripMenuItem>("menuReset").PerformClick();
                 Assert.Equal("9600 baud: Air curtain controller: Modbus slave 200, 9600 baud\r\n", app.Messages.Single());
                 Assert.Equal("Update : 1", app.Poll(1));
+
+                // A port with nothing on its far end: every rate is tried, then the old one is back.
+                using (Process line = Process.Start("socat", "pty,raw,echo=0,link=COM5 pty,raw,echo=0,link=COM5.end"))
+                {
+                    Assert.True(App.Until(() => File.Exists("COM5")));
+                    app.Modbus.connect("COM5", 19200);
+                    app.Find<ToolStripMenuItem>("menuReset").PerformClick();
+                    Assert.Equal("Nothing found: ?", app.Messages.Last());
+                    Assert.Equal(19200, app.Modbus.port.BaudRate);
+                    Assert.True(app.Modbus.port.IsOpen);
+                    app.Modbus.disconnect();
+                    line.Kill();
+                }
+                File.Delete("COM5");
+                File.Delete("COM5.end");
             }
         }
     }

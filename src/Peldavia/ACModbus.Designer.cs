@@ -293,6 +293,7 @@ namespace Fenrodex.Peldavia
             this.listBoxCoils.Click += new System.EventHandler(this.listBoxCoils_Click);
             this.listBoxCoils.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.listBoxCoils_DrawItem);
             this.listBoxCoils.MouseClick += new System.Windows.Forms.MouseEventHandler(this.listBoxCoils_MouseClick);
+            this.listBoxCoils.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.listBoxCoils_MouseClick);
             // 
             // saveFileDialog1
             // 

@@ -1063,7 +1063,7 @@ namespace Fenrodex.Peldavia
             System.Threading.Thread.Sleep(50);
             port.Write("+");
             System.Threading.Thread.Sleep(500);
-            string ans = port.ReadExisting();
+            string ans = port.BytesToRead > 0 ? port.ReadExisting() : "";
 
             if (ans != "")
                 MessageBox.Show(ans, "9600 baud");
@@ -1080,7 +1080,7 @@ namespace Fenrodex.Peldavia
                 System.Threading.Thread.Sleep(50);
                 port.Write("+");
                 System.Threading.Thread.Sleep(350);
-                ans = port.ReadExisting();
+                ans = port.BytesToRead > 0 ? port.ReadExisting() : "";
 
                 if (ans != "")
                     MessageBox.Show(ans, "19200 baud");
@@ -1097,7 +1097,7 @@ namespace Fenrodex.Peldavia
                     System.Threading.Thread.Sleep(50);
                     port.Write("+");
                     System.Threading.Thread.Sleep(250);
-                    ans = port.ReadExisting();
+                    ans = port.BytesToRead > 0 ? port.ReadExisting() : "";
 
                     if (ans != "")
                         MessageBox.Show(ans, "38400 baud");

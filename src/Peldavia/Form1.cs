@@ -241,9 +241,9 @@ namespace Fenrodex.Peldavia {
             if (hScrollBar1.Value + hScrollBar1.LargeChange >= hScrollBar1.Maximum) {
                 if (hScrollBar1.Value + hScrollBar1.LargeChange != newMax) {
                     hScrollBar1.Maximum = newMax;
-                    // The scrollbar can only reach Maximum - LargeChange + 1, so this puts the
-                    // last full window at the right edge, clamped to zero for short recordings.
-                    hScrollBar1.Value = Math.Max(newMax - hScrollBar1.LargeChange+1, 0);
+                    // The window ends at newMax, so the newest samples sit at the right edge,
+                    // clamped to zero for short recordings.
+                    hScrollBar1.Value = Math.Max(newMax - hScrollBar1.LargeChange, 0);
                     hScrollBar1_Scroll(null, null);
                     // LargeChange is the visible window in minutes, 60 for the 1 Hour view, and is
                     // reset after Maximum moves so the thumb matches the window.
