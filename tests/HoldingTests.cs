@@ -71,18 +71,19 @@ namespace Peldavia.Tests
                 string applied = null;
                 app.On<FormChangeValue>(dialog =>
                 {
-                    App.Field<NumericUpDown>(dialog, "numericLow").Value = 7;
+                    App.Field<NumericUpDown>(dialog, "numericLow").Text = "17";
                     App.Field<Button>(dialog, "buttonApply").PerformClick();
                     app.Poll(1);
                     applied = (string)parameters["paraValue", 23].Value;
-                    Assert.Equal(7, App.Field<NumericUpDown>(dialog, "numericLow").Value);
-                    App.Field<NumericUpDown>(dialog, "numericHigh").Value = 2;
+                    // One character typed after Apply, and a value past the field's maximum.
+                    App.Field<NumericUpDown>(dialog, "numericLow").Text = "5";
+                    App.Field<NumericUpDown>(dialog, "numericHigh").Text = "300";
                     App.Field<Button>(dialog, "buttonOK").PerformClick();
                 });
                 App.Raise(parameters, "OnCellClick", new DataGridViewCellEventArgs(3, 23));
-                Assert.Equal("7 , 1", applied);
+                Assert.Equal("17 , 1", applied);
                 app.Poll(1);
-                Assert.Equal("7 , 2", parameters["paraValue", 23].Value);
+                Assert.Equal("5 , 255", parameters["paraValue", 23].Value);
             }
         }
 

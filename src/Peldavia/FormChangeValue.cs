@@ -63,7 +63,7 @@ namespace Fenrodex.Peldavia
         {
             string editor = editorFor(acModbus.holdingRegisterFormat[row]);
             if (editor == "pair")
-                return (ushort)((int)numericLow.Value + ((int)numericHigh.Value << 8));
+                return (ushort)(shownValue(numericLow) + (shownValue(numericHigh) << 8));
             if (editor == "binary")
             {
                 int value = 0;
@@ -73,7 +73,19 @@ namespace Fenrodex.Peldavia
             }
             if (editor == "enum")
                 return (ushort)comboEnum.SelectedIndex;
-            return (ushort)numericValue.Value;
+            return (ushort)shownValue(numericValue);
+        }
+
+        /// <summary>
+        /// The number a field shows, within its minimum and maximum. Mono's NumericUpDown can keep
+        /// its old Value after a one-character entry, so the text is read.
+        /// </summary>
+        private static int shownValue(NumericUpDown field)
+        {
+            decimal value;
+            if (!decimal.TryParse(field.Text, out value))
+                return (int)field.Value;
+            return (int)Math.Max(field.Minimum, Math.Min(field.Maximum, value));
         }
 
         private static string editorFor(string format)
