@@ -56,7 +56,7 @@ namespace Fenrodex
 		}
 		#endregion
 		
-		void TimePanel1_Load(object sender, EventArgs e)
+		internal void TimePanel1_Load(object sender, EventArgs e)
 		{
 			
 			string testdata =
@@ -738,7 +738,6 @@ namespace Fenrodex
 			this.DoubleBuffered = true;
 			this.Name = "TimePanel1";
 			this.Size = new System.Drawing.Size(773, 480);
-			this.Load += new System.EventHandler(this.TimePanel1_Load);
 			this.Paint += new System.Windows.Forms.PaintEventHandler(this.TimePanel1_Paint);
 			this.DoubleClick += new System.EventHandler(this.TimePanel1_DoubleClick);
 			this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.TimePanel1_MouseDown);

@@ -15,16 +15,32 @@ namespace Fenrodex
     private string filename;
 
     /// <summary>
-    /// The grid edits table 0 of the shared data set directly. The other handlers read and write
-    /// its first four columns in the order name, action, colour, bar colour.
+    /// The grid edits table 0 of the shared data set through a copy of its rows. The other handlers
+    /// read and write its first four columns in the order name, action, colour, bar colour.
     /// </summary>
     public actionList(DataSet ds,string fileName)
     {
       data = ds;
       filename = fileName;
       InitializeComponent();
-      dataGridView1.DataSource = data.Tables[0];
+      // Bound to the table, Mono's grid commits empty rows from its new-row line and loses its
+      // place, so it holds a copy of the rows instead, filled again after each change of the table.
+      foreach (DataColumn column in data.Tables[0].Columns)
+        dataGridView1.Columns.Add(column.ColumnName, column.ColumnName);
       dataGridView1.Columns[1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+      fill();
+      data.Tables[0].RowChanged += (s, e) => BeginInvoke(new Action(fill));
+      data.Tables[0].RowDeleted += (s, e) => BeginInvoke(new Action(fill));
+    }
+
+    /// <summary>
+    /// Copies the table's rows, deleted ones left out, into the grid.
+    /// </summary>
+    private void fill()
+    {
+      dataGridView1.Rows.Clear();
+      foreach (DataRow row in data.Tables[0].Rows)
+        if (row.RowState != DataRowState.Deleted) dataGridView1.Rows.Add(row.ItemArray);
     }
 
     private void actionList_Load(object sender, EventArgs e)
@@ -39,6 +55,7 @@ namespace Fenrodex
 
     private void dataGridView1_CellEndEdit(object sender, DataGridViewCellEventArgs e)
     {
+      data.Tables[0].Rows[e.RowIndex][e.ColumnIndex] = dataGridView1[e.ColumnIndex, e.RowIndex].Value;
       save();
     }
 
@@ -68,14 +85,15 @@ namespace Fenrodex
 
     /// <summary>
     /// Editing goes through the dialog instead of the cell editor. On OK the row is stored and
-    /// saved, and the cell edit is cancelled. On cancel the normal in-cell edit goes ahead.
+    /// saved, and the cell edit is cancelled. On cancel the normal in-cell edit goes ahead, except
+    /// on the new-row line, which only the dialog fills: the table has no row there for the edit.
     /// </summary>
     private void dataGridView1_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
     {
-      string name = dataGridView1[0, e.RowIndex].Value.ToString();
-      string action = dataGridView1[1, e.RowIndex].Value.ToString();
-      string colour = dataGridView1[2, e.RowIndex].Value.ToString();
-      string barcolour = dataGridView1[3, e.RowIndex].Value.ToString();
+      string name = Convert.ToString(dataGridView1[0, e.RowIndex].Value);
+      string action = Convert.ToString(dataGridView1[1, e.RowIndex].Value);
+      string colour = Convert.ToString(dataGridView1[2, e.RowIndex].Value);
+      string barcolour = Convert.ToString(dataGridView1[3, e.RowIndex].Value);
       ActionDialog ad = new ActionDialog(name, action,colour,barcolour);
       if (ad.ShowDialog() == DialogResult.OK)
       {
@@ -92,6 +110,7 @@ namespace Fenrodex
         save();
         e.Cancel = true;
       }
+      else if (data.Tables[0].Rows.Count == e.RowIndex) e.Cancel = true;
     }
 
     private void dataGridView1_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)

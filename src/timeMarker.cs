@@ -89,6 +89,7 @@ namespace Fenrodex
             string mycolour = dataRow[2].ToString();
             Color clr = Color.FromName(mycolour);
             mypen = new Pen(clr);
+            barColour = dataRow.ItemArray.Length > 3 && !dataRow[3].ToString().StartsWith("-") ? Color.FromName(dataRow[3].ToString()) : Color.Transparent;
             ownerDay.onMarkerChange();
         }
 

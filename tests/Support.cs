@@ -17,23 +17,37 @@ namespace Peldavia.Tests
     /// <summary>
     /// The program's main window as a user starts it, in the tests' working folder (config.xml,
     /// actions.xml and COM3, the simulated controller, are there). It also answers the modal
-    /// dialogs the program opens: message boxes are recorded and answered with Reply, and a
-    /// handler given to On answers the next form of its type.
+    /// dialogs the program opens, from its start on: message boxes are recorded and answered with
+    /// Reply, and a handler given to On answers the next form of its type.
     /// </summary>
     internal sealed class App : IDisposable
     {
-        public readonly Form1 Form = new Form1();
+        public readonly Form1 Form;
         public readonly List<string> Messages = new List<string>();
         public DialogResult Reply = DialogResult.OK;
         private readonly Dictionary<string, Action<Form>> handlers = new Dictionary<string, Action<Form>>();
         private Exception failure;
         private readonly System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer();
 
-        public App()
+        public App() : this(null)
+        {
+        }
+
+        /// <summary>
+        /// Starts the program once before has set the answers or files that its start needs.
+        /// </summary>
+        public App(Action<App> before)
         {
             answer.Interval = 50;
             answer.Tick += answerDialogs;
             answer.Start();
+            // An empty week, as the program leaves it after its first start; a test that wants
+            // it missing removes it in before.
+            if (!File.Exists("curtainCall.xml"))
+                new XElement("events", Enum.GetNames(typeof(DayOfWeek)).Select(d => new XElement("day", new XAttribute("name", d)))).Save("curtainCall.xml");
+            if (before != null)
+                before(this);
+            Form = new Form1();
             Form.Show();
             Pump(100);
         }

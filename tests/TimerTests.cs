@@ -61,13 +61,13 @@ namespace Peldavia.Tests
         [Fact]
         public void MarkersFireTheirActionsAtTheirTimeOrWhenTheirBoxIsDoubleClicked()
         {
+            int at = (int)DateTime.Now.TimeOfDay.TotalSeconds + 6;
+            schedule(day(0), at, "Off", day(0), at + 3600, "On");
             using (App app = new App())
             {
                 app.TickPort("Serial port (COM3)", true);
                 app.Modbus.setParameter(3, 1);
-                int at = (int)DateTime.Now.TimeOfDay.TotalSeconds + 4;
-                schedule(day(0), at, "Off", day(0), at + 3600, "On");
-                TimePanel1 panel = open(app);
+                // The window is not opened: the schedule runs from the program's start.
                 Label next = App.Field<Label>(app.Find<CCForm>("CurtainCallForm"), "labelNext");
                 App.Until(() => next.Text != "-");
                 Assert.Matches("^Off : " + day(0) + " [0-9:]{8} \\( [0-9] seconds \\)$", next.Text);
@@ -79,6 +79,7 @@ namespace Peldavia.Tests
                     return app.Modbus.holdingRegisters[3] == 2;
                 }));
 
+                TimePanel1 panel = open(app);
                 timeMarker on = marker(panel, day(0), 1);
                 App.Raise(panel, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, (int)(on.headerBox.Left + on.headerBox.Width / 2), (int)(on.headerBox.Top + on.headerBox.Height / 2), 0));
                 App.Raise(panel, "OnDoubleClick", EventArgs.Empty);
@@ -110,6 +111,8 @@ namespace Peldavia.Tests
                 Assert.Equal("12:00:00", time.Text);
                 time.Text = "9:30:00";
                 Assert.StartsWith("On : " + day(2) + " 09:30:00 ( ", panel.tick());
+                App.Field<ComboBox>(panel, "comboBoxActions").SelectedIndex = 1;
+                Assert.Equal("LightGray", noon.barcolour(0).Name);
                 App.Pump(1200);
             }
 
@@ -117,16 +120,14 @@ namespace Peldavia.Tests
             Assert.Equal("False", saved.Elements("day").Single(d => (string)d.Attribute("name") == day(1)).Attribute("enabled").Value);
             Assert.Equal(new[] { "34200", "36000" }, saved.Elements("day").Single(d => (string)d.Attribute("name") == day(2)).Elements("event").Select(e => e.Attribute("time").Value));
             using (App app = new App())
-                Assert.StartsWith("On : " + day(2) + " 09:30:00 ( ", open(app).tick());
+                Assert.StartsWith("Off : " + day(2) + " 09:30:00 ( ", open(app).tick());
         }
 
         [Fact]
         public void AMissingScheduleIsCreated()
         {
-            File.Delete("curtainCall.xml");
-            using (App app = new App())
+            using (App app = new App(start => File.Delete("curtainCall.xml")))
             {
-                open(app);
                 App.Pump(800);
                 Assert.Equal(": Created event file curtainCall.xml", app.Messages.Single());
             }
@@ -137,16 +138,18 @@ namespace Peldavia.Tests
         public void ActionsAreCreatedEditedAndDeletedThroughTheirList()
         {
             schedule(day(3), 3600, "Boost");
-            using (App app = new App())
+            using (App app = new App(start =>
             {
-                app.Reply = DialogResult.Yes;
-                app.On<ActionDialog>(dialog =>
+                start.Reply = DialogResult.Yes;
+                start.On<ActionDialog>(dialog =>
                 {
                     Assert.Equal("Boost", dialog.getName());
                     App.Field<TextBox>(dialog, "textAction").Text = "[200.3]=1";
                     App.Field<ComboBox>(dialog, "comboColour").Text = "Orange";
                     dialog.DialogResult = DialogResult.OK;
                 });
+            }))
+            {
                 TimePanel1 panel = open(app);
                 Assert.Equal("Missing action: Action Boost is undefined\r\nCreate it ?", app.Messages.Single());
                 Assert.Contains("<colour>Orange</colour>", File.ReadAllText("actions.xml"));
@@ -164,9 +167,36 @@ namespace Peldavia.Tests
                 App.Pump(300);
                 Assert.Equal("Blue", XElement.Load("actions.xml").Elements().First().Element("colour").Value);
 
+                // Cancelled, the dialog leaves the cell to its in-cell edit.
+                app.On<ActionDialog>(dialog => dialog.DialogResult = DialogResult.Cancel);
+                grid.CurrentCell = grid[3, 1];
+                grid.BeginEdit(true);
+                App.Pump(300);
+                grid.EditingControl.Text = "Pink";
+                grid.EndEdit();
+                Assert.Equal("Pink", XElement.Load("actions.xml").Elements().ElementAt(1).Element("barcolour").Value);
+
+                // The new-row line opens the dialog empty: Cancel adds nothing, OK adds its action.
+                foreach (string add in new[] { null, "Vent" })
+                {
+                    app.On<ActionDialog>(dialog =>
+                    {
+                        Assert.Equal("", dialog.getName());
+                        App.Field<TextBox>(dialog, "textName").Text = add;
+                        dialog.DialogResult = add == null ? DialogResult.Cancel : DialogResult.OK;
+                    });
+                    grid.CurrentCell = grid[0, grid.NewRowIndex];
+                    grid.BeginEdit(true);
+                    App.Pump(300);
+                    grid.CurrentCell = grid[0, 0];
+                    App.Pump(300);
+                }
+
                 grid.CurrentCell = grid[0, 2];
                 App.Raise(grid, "OnKeyDown", new KeyEventArgs(Keys.Delete));
-                Assert.DoesNotContain("Boost", File.ReadAllText("actions.xml"));
+                App.Pump(200);
+                Assert.Equal(new[] { "On", "Off", "Vent" }, XElement.Load("actions.xml").Elements().Select(a => (string)a.Element("name")));
+                Assert.Equal(4, grid.RowCount);
             }
         }
     }

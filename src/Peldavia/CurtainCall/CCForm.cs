@@ -13,6 +13,10 @@ namespace Fenrodex.Peldavia.CurtainCall
         public CCForm()
         {
             InitializeComponent();
+            // The schedule runs from the program's start, whether or not the window is shown, so
+            // it is loaded here, once the panel has its docked size.
+            PerformLayout();
+            timePanel1.TimePanel1_Load(this, EventArgs.Empty);
         }
 
         /// <summary>
