@@ -69,6 +69,11 @@ namespace Fenrodex
                 mycolour = dr[2].ToString();
 
             mypen = new Pen(Color.FromName(mycolour));
+            setBarColour(dr);
+        }
+
+        private void setBarColour(DataRow dr)
+        {
             // A fourth column starting with "-" means no bar colour of its own, leaving it to be
             // inherited.
             if (dr != null && dr.ItemArray.Length > 3 && !dr[3].ToString().StartsWith("-"))
@@ -89,7 +94,7 @@ namespace Fenrodex
             string mycolour = dataRow[2].ToString();
             Color clr = Color.FromName(mycolour);
             mypen = new Pen(clr);
-            barColour = dataRow.ItemArray.Length > 3 && !dataRow[3].ToString().StartsWith("-") ? Color.FromName(dataRow[3].ToString()) : Color.Transparent;
+            setBarColour(dataRow);
             ownerDay.onMarkerChange();
         }
 
