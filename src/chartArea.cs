@@ -142,11 +142,11 @@ namespace Fenrodex
         canvas.DrawString("+", tifont, bkBrush, 2, lineX - 6);
 
         canvas.DrawString("Proportional", tifont,
-          new SolidBrush(Color.Red), 20, lineX - 6);
+          Brushes.Red, 20, lineX - 6);
         canvas.DrawString("Integral", tifont,
-          new SolidBrush(Color.Black), 20, lineX - 6 + textHeight);
+          Brushes.Black, 20, lineX - 6 + textHeight);
         canvas.DrawString("Differential", tifont,
-          new SolidBrush(Color.Blue), 20, lineX - 6 + textHeight * 2);
+          Brushes.Blue, 20, lineX - 6 + textHeight * 2);
       }
       else
         for (int line = 0; line <= lineCount; line++)
@@ -179,7 +179,7 @@ namespace Fenrodex
           canvas.DrawString(t, tifont, bkBrush, Width - textWidth - 5, lineX - 6);
         }
       }
-      tifont.Dispose(); grey.Dispose(); black.Dispose();
+      tifont.Dispose(); grey.Dispose(); black.Dispose(); white.Dispose(); bkBrush.Dispose();
     }
 
     private void drawGraphLabels(Graphics canvas)
@@ -205,13 +205,13 @@ namespace Fenrodex
         lineX += 8;
         canvas.FillRectangle(whiteBrush, 1, lineX - 7, textWidth + 5, textHeight + 2);
         canvas.DrawString("+", tifont, textBrush, 2, lineX - 6);
-        SolidBrush bkBrush = new SolidBrush(Color.Black);
+        Brush bkBrush = Brushes.Black;
         canvas.DrawString("Proportional", tifont,
           bkBrush, 20, lineX - 6);
         canvas.DrawString("Integral", tifont,
-          new SolidBrush(Color.Red), 20, lineX - 6 + textHeight);
+          Brushes.Red, 20, lineX - 6 + textHeight);
         canvas.DrawString("Differential", tifont,
-          new SolidBrush(Color.Blue), 20, lineX - 6 + textHeight * 2);
+          Brushes.Blue, 20, lineX - 6 + textHeight * 2);
       }
       else
         for (int line = 0; line <= lineCount; line++)
@@ -283,6 +283,7 @@ namespace Fenrodex
         foreach (channel ch in lines)
           if (ch.needsRedraw) ch.drawNewBits(g);
       }
+      g.Dispose();
     }
 
     public delegate void chartMouseMoveEvent(object sender, MouseEventArgs e);

@@ -169,7 +169,7 @@ namespace Peldavia.Tests
         {
             XDocument config = XDocument.Load("config.xml");
             XElement target = config.Root.Element("device");
-            target.SetAttributeValue("software", "2.6");
+            target.SetAttributeValue("software", "*");
             target.SetAttributeValue("deviceName", "Older map");
             config.Root.AddFirst(new XElement("device", new XAttribute("id", "130"), new XAttribute("software", "9.0"), new XAttribute("as", "2.6"), new XAttribute("deviceName", "Redirected"),
                 new XElement("holdingRegisters", new XElement("reg", new XAttribute("n", "2"), new XAttribute("ref", "u16:replaced")))));
@@ -182,6 +182,12 @@ namespace Peldavia.Tests
                 Assert.Equal("Heat Override", modbus.holdingRegisterNames[1]);
                 Assert.Equal("9.0", App.Field<XElement>(modbus, "deviceXml").Attribute("software").Value);
                 Assert.Equal("Redirected", App.Field<XElement>(modbus, "deviceXml").Attribute("deviceName").Value);
+
+                // The redirect leaves the shared entry as it was, so the map is found again.
+                modbus.doFirstPass();
+                app.Poll(2);
+                Assert.Empty(app.Messages);
+                Assert.Equal("replaced", modbus.holdingRegisterNames[2]);
             }
         }
 

@@ -25,6 +25,11 @@ namespace Peldavia.Tests
         public readonly Form1 Form;
         public readonly List<string> Messages = new List<string>();
         public DialogResult Reply = DialogResult.OK;
+        /// <summary>
+        /// How long, in ms, the message boxes stay open before Reply answers them, as a user
+        /// reading them.
+        /// </summary>
+        public int ReplyDelay;
         private readonly Dictionary<string, Action<Form>> handlers = new Dictionary<string, Action<Form>>();
         private Exception failure;
         private readonly System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer();
@@ -209,6 +214,8 @@ namespace Peldavia.Tests
                 Action<Form> handler;
                 if (f.GetType().Name == "MessageBoxForm")
                 {
+                    if ((ReplyDelay -= answer.Interval) > 0)
+                        continue;
                     Messages.Add(f.Text + ": " + Field<string>(f, "msgbox_text"));
                     f.DialogResult = Reply;
                 }

@@ -126,10 +126,18 @@ namespace Peldavia.Tests
         [Fact]
         public void AMissingScheduleIsCreated()
         {
-            using (App app = new App(start => File.Delete("curtainCall.xml")))
+            using (App app = new App(start =>
+            {
+                File.Delete("curtainCall.xml");
+                start.ReplyDelay = 6500;
+            }))
             {
                 App.Pump(800);
                 Assert.Equal(": Created event file curtainCall.xml", app.Messages.Single());
+                // Read for longer than the splash lasts, the message leaves the splash to run
+                // its course once the main window loads.
+                Assert.True(App.Until(() => !App.Field<Form>(app.Form, "formSplash").Visible));
+                Assert.Equal(1, app.Form.Opacity);
             }
             Assert.Equal(14, XElement.Load("curtainCall.xml").Descendants("event").Count());
         }

@@ -198,7 +198,10 @@ namespace Fenrodex.Peldavia
                 aircurtainPage1.setTimeZero(DateTime.Now);
                 lostPort = false;
             }
-            catch { }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message, "Exception in connect()");
+            }
         }
 
         #region BMS Interface
@@ -685,8 +688,10 @@ namespace Fenrodex.Peldavia
                         bool match = ushort.Parse(n.Attribute("id").Value) == device;
                         if (match)
                         {
+                            // Every match is returned as a clone, so a redirect that renames it
+                            // leaves the shared config entry as it was.
                             if (n.Attribute("software").Value == "*")
-                                return n;
+                                return new XElement(n);
                             else
                             {
                                 // Version attributes are decimal text, major.minor. Only one
@@ -982,20 +987,22 @@ namespace Fenrodex.Peldavia
 
         private void listBoxCoils_DrawItem(object sender, DrawItemEventArgs e)
         {
-            e.Graphics.FillRectangle(new SolidBrush(Color.White), e.Bounds);
-            e.Graphics.DrawLine(new Pen(Color.LightGray), 0, e.Bounds.Bottom, e.Bounds.Width, e.Bounds.Bottom);
+            Font small = new Font(listBoxCoils.Font.FontFamily, 8);
+            e.Graphics.FillRectangle(Brushes.White, e.Bounds);
+            e.Graphics.DrawLine(Pens.LightGray, 0, e.Bounds.Bottom, e.Bounds.Width, e.Bounds.Bottom);
             // Coil state is drawn as a gold block under SET (on, x 44) or under CLR (off, x 4).
             // These regions match the click areas in listBoxCoils_MouseClick.
             if (coils[e.Index])
-                e.Graphics.FillRectangle(new SolidBrush(Color.Gold), new Rectangle(44, e.Bounds.Y + 2, 36, e.Bounds.Height - 6));
+                e.Graphics.FillRectangle(Brushes.Gold, new Rectangle(44, e.Bounds.Y + 2, 36, e.Bounds.Height - 6));
             else
-                e.Graphics.FillRectangle(new SolidBrush(Color.Gold), new Rectangle(4, e.Bounds.Y + 2, 36, e.Bounds.Height - 6));
-            e.Graphics.DrawString("CLR", new Font(listBoxCoils.Font.FontFamily, 8), new SolidBrush(Color.Black), new PointF(e.Bounds.X + 10, e.Bounds.Y + 2));
-            e.Graphics.DrawString(e.Index.ToString().PadLeft(2) + ".", listBoxCoils.Font, new SolidBrush(Color.Black), new PointF(e.Bounds.X + 85, e.Bounds.Y));
-            e.Graphics.DrawString(coilNames[e.Index], listBoxCoils.Font, new SolidBrush(Color.Black), new PointF(e.Bounds.X + 110, e.Bounds.Y));
-            e.Graphics.DrawRectangle(new Pen(Color.Gray), new Rectangle(2, e.Bounds.Y, 40, e.Bounds.Height - 2));
-            e.Graphics.DrawRectangle(new Pen(Color.Gray), new Rectangle(42, e.Bounds.Y, 40, e.Bounds.Height - 2));
-            e.Graphics.DrawString("SET", new Font(listBoxCoils.Font.FontFamily, 8), new SolidBrush(Color.Black), new PointF(e.Bounds.X + 50, e.Bounds.Y + 2));
+                e.Graphics.FillRectangle(Brushes.Gold, new Rectangle(4, e.Bounds.Y + 2, 36, e.Bounds.Height - 6));
+            e.Graphics.DrawString("CLR", small, Brushes.Black, new PointF(e.Bounds.X + 10, e.Bounds.Y + 2));
+            e.Graphics.DrawString(e.Index.ToString().PadLeft(2) + ".", listBoxCoils.Font, Brushes.Black, new PointF(e.Bounds.X + 85, e.Bounds.Y));
+            e.Graphics.DrawString(coilNames[e.Index], listBoxCoils.Font, Brushes.Black, new PointF(e.Bounds.X + 110, e.Bounds.Y));
+            e.Graphics.DrawRectangle(Pens.Gray, new Rectangle(2, e.Bounds.Y, 40, e.Bounds.Height - 2));
+            e.Graphics.DrawRectangle(Pens.Gray, new Rectangle(42, e.Bounds.Y, 40, e.Bounds.Height - 2));
+            e.Graphics.DrawString("SET", small, Brushes.Black, new PointF(e.Bounds.X + 50, e.Bounds.Y + 2));
+            small.Dispose();
         }
 
         private void listBoxCoils_MouseClick(object sender, MouseEventArgs e)
@@ -1287,7 +1294,7 @@ namespace Fenrodex.Peldavia
             line += aircurtainPage1.labelLAT.Text + ",";
             line += aircurtainPage1.labelPwr.Text + ",";
             line += aircurtainPage1.labelIn0.Text.Replace(" degC", "").Replace(',', '.') + ",";
-            line += aircurtainPage1.labelIn1.Text.Replace(" degC", "").Replace(',', '.') + ",,";
+            line += aircurtainPage1.labelIn1.Text.Replace(" degC", "").Replace(',', '.') + ",";
             for (int s = 0; s < registers.Length; s++)
                 line += registers[s].ToString() + ",";
 

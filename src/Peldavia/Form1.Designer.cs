@@ -518,7 +518,7 @@ namespace Fenrodex.Peldavia {
             // 
             // timerSplash
             // 
-            this.timerSplash.Enabled = true;
+            this.timerSplash.Enabled = false;
             this.timerSplash.Interval = 50;
             this.timerSplash.Tick += new System.EventHandler(this.timerSplash_Tick);
             // 

@@ -74,6 +74,8 @@ namespace Fenrodex.Peldavia {
                     }
                 }
             }
+            usbDeviceCollection.Dispose();
+            PnPEntities.Dispose();
             string[] devs = listOfDevices.Distinct().OrderBy(s => s).ToArray();
             return devs;
         }
@@ -120,6 +122,9 @@ namespace Fenrodex.Peldavia {
 
         private void Form1_Load(object sender, EventArgs e) {
             formSplash.Show();
+            // The splash counts from here: messages shown while the form was built must not use
+            // up its time before it shows.
+            timerSplash.Enabled = true;
             this.Opacity = 0;
             acModbus1.aircurtainPage1.advancedMode(menuItemAdvanced.Checked);
             this.BringToFront();
@@ -386,8 +391,8 @@ namespace Fenrodex.Peldavia {
 
             if (!System.IO.Directory.Exists(sPath)) System.IO.Directory.CreateDirectory(sPath);
             saveLogFileDialog1.InitialDirectory = sPath;
-            // "hh" is the 12-hour clock, so morning and afternoon start times give the same name.
-            saveLogFileDialog1.FileName = "Log_" + nowTime.ToString("ddMMyy") + "_" + nowTime.ToString("hhmmss")+".CSV";
+            // "HH" is the 24-hour clock, so morning and afternoon start times give different names.
+            saveLogFileDialog1.FileName = "Log_" + nowTime.ToString("ddMMyy") + "_" + nowTime.ToString("HHmmss")+".CSV";
             if (saveLogFileDialog1.ShowDialog() == DialogResult.OK) {
                 acModbus1.logFileStart(saveLogFileDialog1.FileName);
                 startToolStripMenuItem.Enabled = false;
@@ -480,7 +485,7 @@ namespace Fenrodex.Peldavia {
             float top = 0;
             foreach (string s in cursorText) {
                 RectangleF rec = new RectangleF(0, top, panel1.Width, 12);
-                e.Graphics.DrawString(s, this.Font, new SolidBrush(Color.White), rec);
+                e.Graphics.DrawString(s, this.Font, Brushes.White, rec);
                 top += 13;
              }
         }
