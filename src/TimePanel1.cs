@@ -84,15 +84,23 @@ namespace Fenrodex
 					XmlReader xr = XmlReader.Create(pth, xrs);
 					actionListDataSet.ReadXml(xr);
 					xr.Close();
-					actionListDataSet.Tables[0].RowChanged
-						+= new DataRowChangeEventHandler(TimePanel1_RowChanged);			//so that we are warned of edit actions dialog changes
-					actionListDialog = new actionList(actionListDataSet,pth);		//prepare edit actions dialog
-					actionSelector = new ActionSelectorForm();
-					actionSelector.data = actionListDataSet;
-					actionSelector.Hide();
 				}
 				else
+				{
 					MessageBox.Show("Cannot find actions.xml");
+					// An empty list with the file's columns; the first action saved makes the file.
+					pth = "actions.xml";
+					actionListDataSet.DataSetName = "actions";
+					DataTable table = actionListDataSet.Tables.Add("action");
+					foreach (string column in new string[] { "name", "verb", "colour", "barcolour" })
+						table.Columns.Add(column);
+				}
+				actionListDataSet.Tables[0].RowChanged
+					+= new DataRowChangeEventHandler(TimePanel1_RowChanged);			//so that we are warned of edit actions dialog changes
+				actionListDialog = new actionList(actionListDataSet,pth);		//prepare edit actions dialog
+				actionSelector = new ActionSelectorForm();
+				actionSelector.data = actionListDataSet;
+				actionSelector.Hide();
 				#endregion
 			}
 			if (File.Exists("curtainCall.xml"))
@@ -122,6 +130,9 @@ namespace Fenrodex
 			days.Add(new day ("Wednesday", 4, this, y0+4*ystep,ystep,days[3]));
 			days.Add(new day ("Thursday", 5, this, y0+5*ystep,ystep,days[4]));
 			days.Add(new day ("Friday", 6, this, y0+6*ystep,ystep,days[5]));
+			// The days are linked before any message, as the schedule ticks while one is open.
+			for (int i=0;i<7;i++)
+				days[i].setPrevNext(days[(i+6)%7],days[(i+1)%7]);
 			if (!DesignMode)
 			{
 				string err="";
@@ -130,8 +141,6 @@ namespace Fenrodex
 				if(err!="")
 					MessageBox.Show("Exception creating days\r\n"+err);
 			}
-			for (int i=0;i<7;i++)
-				days[i].setPrevNext(days[(i+6)%7],days[(i+1)%7]);
 			for (int i=0;i<7;i++)
 				days[i].refreshMarkerList();
 			comboBoxActions.Items.Clear();
@@ -180,10 +189,8 @@ namespace Fenrodex
 		{
 			// Width is truncated to whole 288ths, then scaled by 12, so pixelsPerHour is always a
 			// multiple of 12; e.g. width 773 gives x1 753, 603/288 = 2, 24 pixels per hour, 150
-			// seconds per pixel.
-			pixelsPerHour =(x1-x0)/288*12;
-			// Integer division; a timeline narrower than 288 pixels gives pixelsPerHour 0 and this
-			// divides by zero.
+			// seconds per pixel. A timeline narrower than 288 pixels still gets 12 pixels per hour.
+			pixelsPerHour =Math.Max((x1-x0)/288*12,12);
 			secondsPerPixel =3600/pixelsPerHour;
 			if (!DesignMode)
 			{
@@ -195,12 +202,13 @@ namespace Fenrodex
 			int px=x0;						//grid lines
 			for (int i=0;i<=24;i++)
 			{
-				e.Graphics.DrawString(i.ToString("d2"),Font,new SolidBrush(Color.Black),px,y1+10,sf);
+				e.Graphics.DrawString(i.ToString("d2"),Font,Brushes.Black,px,y1+10,sf);
 				e.Graphics.DrawLine(blk,px,y0,px,y1+5);
 				px +=pixelsPerHour;
 			}
 			foreach(day d in days)				//vertical marker lines
 				d.paintOn(e.Graphics);
+			sf.Dispose();
 		}
 		public int timeAtX(int cursorX)
 		{
@@ -477,6 +485,8 @@ namespace Fenrodex
 			// Seconds until the marker; e.g. 3 days ahead at 32400 with now 61200 gives 32400 -
 			// 61200 + 259200 = 230400.
 			int y = m.position - seconds + d*3600*24;
+			// Today's own marker found after a whole week round is a week ahead.
+			if (y<=0) y+=7*24*3600;
 			if (y<300)
 				return m.ToString()+ " ( "+ y.ToString()+ " seconds )";
 				//less than five minutes say how many seconds

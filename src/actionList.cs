@@ -242,6 +242,7 @@ namespace Fenrodex
         height += z.Height + 2;
         if (z.Width+25 > width) width = (int)(z.Width+25);
       }
+      g.Dispose();
       this.Width = width;
       rowHeight = (int)height / nameList.Length;
       this.Height = (int)height+7;
@@ -265,11 +266,14 @@ namespace Fenrodex
       if (cell != hint)
       {
         Graphics g = panel1.CreateGraphics();
+        Brush back = new SolidBrush(panel1.BackColor);
         // Erases the previous marker with the panel colour before drawing the new one, straight to
         // the screen without a repaint.
-        g.FillRectangle(new SolidBrush(panel1.BackColor), new Rectangle(2, 3 + hint * rowHeight, 4, rowHeight-4));
+        g.FillRectangle(back, new Rectangle(2, 2 + hint * rowHeight, 4, rowHeight-4));
         hint = cell;
         g.FillRectangle(Brushes.Black, new Rectangle(2, 2 + hint * rowHeight, 4, rowHeight-4));
+        back.Dispose();
+        g.Dispose();
       }
     }
 

@@ -141,7 +141,8 @@ namespace Fenrodex
 					// its predecessor's, including one carried from an earlier day.
 					col = j.predecessor.barcolour(100);
 					ppx = owner.x0+j.position*owner.pixelsPerHour/3600;
-					canvas.FillRectangle(new SolidBrush(col),px,y,ppx-px,h/2);
+					using (Brush bar = new SolidBrush(col))
+						canvas.FillRectangle(bar,px,y,ppx-px,h/2);
 					px=ppx;
 				}
 			}
@@ -151,7 +152,8 @@ namespace Fenrodex
 			{
 				timeMarker m = markers.Last();
 				
-				canvas.FillRectangle(new SolidBrush(m.barcolour(100)),ppx,y,owner.x1,h/2);
+				using (Brush bar = new SolidBrush(m.barcolour(100)))
+					canvas.FillRectangle(bar,ppx,y,owner.x1,h/2);
 			}
 		}
 

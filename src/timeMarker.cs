@@ -90,6 +90,8 @@ namespace Fenrodex
         internal void updateAction(DataRow dataRow)
         {
             action = dataRow[0].ToString();
+            turnsOn = action.StartsWith("On");
+            turnsOff = action.StartsWith("Off");
             string description = dataRow[1].ToString();
             string mycolour = dataRow[2].ToString();
             Color clr = Color.FromName(mycolour);
@@ -118,8 +120,10 @@ namespace Fenrodex
             size.Height += 2;
             headerBox = new RectangleF(new PointF(x - size.Width / 2, headerY + size.Height / 2), size);
 
-            canvas.FillRectangle(new SolidBrush(Color.White), headerBox);
-            canvas.DrawString(action, font, new SolidBrush(mypen.Color), x, headerY + 10, sf);
+            canvas.FillRectangle(Brushes.White, headerBox);
+            using (Brush text = new SolidBrush(mypen.Color))
+                canvas.DrawString(action, font, text, x, headerY + 10, sf);
+            sf.Dispose();
         }
 
         /// <summary>
@@ -141,11 +145,12 @@ namespace Fenrodex
             int t = timePanel1.timeAtX(cursorX);
             // Snaps down to five-minute steps, so 3899 s becomes 3600 s.
             t = (t/300)*300;
-            // The day is told of the change before position is updated, and only when the snapped
-            // time differs.
-            if (t != this.position)
-                this.ownerDay.onMarkerChange();
+            // The day is told of the change, and sorts its markers, only when the snapped time
+            // differs, once position holds it.
+            bool moved = t != this.position;
             this.position = t;
+            if (moved)
+                this.ownerDay.onMarkerChange();
         }
 
         internal void moveTo(int t)

@@ -92,9 +92,11 @@ namespace Peldavia.Tests
         [Fact]
         public void NextEventSkipsDisabledDaysAndEditsAreSortedSavedAndLoaded()
         {
-            schedule(day(1), 8 * 3600, "On", day(2), 10 * 3600, "Off", day(2), 12 * 3600, "On");
-            using (App app = new App())
+            schedule(day(1), 8 * 3600, "On", day(2), 10 * 3600, "Off", day(2), 12 * 3600, "On", day(3), "7:99:00", "On");
+            // The schedule ticks while the bad event's message is read.
+            using (App app = new App(start => start.ReplyDelay = 1500))
             {
+                Assert.StartsWith(": Exception creating days", app.Messages.Single());
                 TimePanel1 panel = open(app);
                 Assert.StartsWith("On : " + day(1) + " 08:00:00 ( ", panel.tick());
 
@@ -109,6 +111,11 @@ namespace Peldavia.Tests
                 App.Raise(panel, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
                 TextBox time = App.Field<TextBox>(panel, "textBox1");
                 Assert.Equal("12:00:00", time.Text);
+                // Dragged past the 10:00 marker in one move, it is sorted before it.
+                App.Raise(panel, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+                App.Raise(panel, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, panel.x0 + 9 * panel.pixelsPerHour, y, 0));
+                App.Raise(panel, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, panel.x0 + 9 * panel.pixelsPerHour, y, 0));
+                Assert.StartsWith("On : " + day(2) + " 09:00:00 ( ", panel.tick());
                 time.Text = "9:30:00";
                 Assert.StartsWith("On : " + day(2) + " 09:30:00 ( ", panel.tick());
                 App.Field<ComboBox>(panel, "comboBoxActions").SelectedIndex = 1;
@@ -140,6 +147,28 @@ namespace Peldavia.Tests
                 Assert.Equal(1, app.Form.Opacity);
             }
             Assert.Equal(14, XElement.Load("curtainCall.xml").Descendants("event").Count());
+        }
+
+        [Fact]
+        public void WithoutActionsXmlTheListStartsEmptyAndItsFirstActionMakesTheFile()
+        {
+            schedule(day(1), 3600, "On");
+            using (App app = new App(start =>
+            {
+                File.Delete("actions.xml");
+                start.Reply = DialogResult.Yes;
+                start.On<ActionDialog>(dialog =>
+                {
+                    App.Field<TextBox>(dialog, "textAction").Text = "[200.3]=1";
+                    dialog.DialogResult = DialogResult.OK;
+                });
+            }))
+            {
+                Assert.Equal(new[] { ": Cannot find actions.xml", "Missing action: Action On is undefined\r\nCreate it ?" }, app.Messages);
+                Assert.Equal("[200.3]=1", XElement.Load("actions.xml").Element("action").Element("verb").Value);
+                Assert.StartsWith("On : " + day(1) + " 01:00:00 ( ", open(app).tick());
+                app.Find<ToolStripMenuItem>("timerToolStripMenuItem").PerformClick();
+            }
         }
 
         [Fact]
