@@ -139,9 +139,8 @@ namespace Fenrodex
 
     private void dataGridView1_KeyDown(object sender, KeyEventArgs e)
     {
-      // 46 is the Delete key code. Rows at or past the table's count, such as the new-row line,
-      // are left alone.
-      if (e.KeyValue == 46)
+      // Rows at or past the table's count, such as the new-row line, are left alone.
+      if (e.KeyCode == Keys.Delete)
       {
         int dataRow = dataGridView1.CurrentCell.RowIndex;
         if(dataRow < data.Tables[0].Rows.Count)

@@ -253,8 +253,8 @@ namespace Fenrodex
 		{
 			// Cursor seconds turned into ticks, 10 million per second, for a DateTime carrying
 			// only the time of day; e.g. 240 pixels at 150 s gives 36000 s, 10:00.
-			long seconds = ((p.X - owner.x0) * owner.secondsPerPixel)*10000000L;
-			timeMarker marker = new timeMarker(this, new DateTime(seconds), "---");
+			long ticks = (p.X - owner.x0) * owner.secondsPerPixel * TimeSpan.TicksPerSecond;
+			timeMarker marker = new timeMarker(this, new DateTime(ticks), "---");
 			markers.Add(marker);
 			onMarkerChange();
 		}

@@ -32,7 +32,7 @@ namespace Fenrodex
             ownerDay = Day;
             // Position is whole seconds since midnight, since a tick is 100 ns; 13:30:15 gives
             // 48615.
-            position = (int)(dt.TimeOfDay.Ticks / 10000000);
+            position = (int)(dt.TimeOfDay.Ticks / TimeSpan.TicksPerSecond);
             setAction(_action);
         }
 
@@ -45,7 +45,7 @@ namespace Fenrodex
             if (tim.IndexOf(':') < 0)
                 position = int.Parse(tim);
             else
-                position = (int)(DateTime.Parse(tim).TimeOfDay.Ticks / 10000000);
+                position = (int)(DateTime.Parse(tim).TimeOfDay.Ticks / TimeSpan.TicksPerSecond);
             setAction(n.Attributes["action"].Value);
         }
 

@@ -265,7 +265,7 @@ namespace Fenrodex.Peldavia
             // Timestamps are whole seconds since the chart's time zero, because a tick is 100 ns
             // and 10,000,000 ticks make a second. Two samples within the same second therefore
             // share a timestamp.
-            timestampLast = (int)((sampleTime.Ticks - aircurtainPage1.tickCountZero) / 10000000);
+            timestampLast = (int)((sampleTime.Ticks - aircurtainPage1.tickCountZero) / TimeSpan.TicksPerSecond);
 
             timestamps.Add(timestampLast);
             history.Add(registers);
@@ -1221,7 +1221,7 @@ namespace Fenrodex.Peldavia
             {
                 // The interval is converted from seconds to ticks. For 5 s that is 50,000,000
                 // ticks.
-                logInterval = ddd.interval()*10000000L;
+                logInterval = ddd.interval() * TimeSpan.TicksPerSecond;
                 logfile = new StreamWriter(p);
 
                 // The first sample is due at once.
@@ -1501,7 +1501,7 @@ namespace Fenrodex.Peldavia
             {
                 // Turns a stored whole-second offset back into wall-clock time by adding it, in
                 // ticks, to the chart's zero.
-                DateTime res = new DateTime(aircurtainPage1.tickCountZero + ((long)timestamps[sample]) * 10000000);
+                DateTime res = new DateTime(aircurtainPage1.tickCountZero + timestamps[sample] * TimeSpan.TicksPerSecond);
 
                 return res.ToString("HH:mm:ss");
             }
@@ -1510,9 +1510,9 @@ namespace Fenrodex.Peldavia
 
         private void parameterGrid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            // Column index 3 is paraValue. It is highlighted yellow when the register differs from
-            // a known default.
-            if ((holdingRegisters != null) && (e.ColumnIndex == 3) && (e.RowIndex < holdingRegisters.Length) && (e.RowIndex < holdingRegisterDefaults.Count))
+            // The paraValue cell is highlighted yellow when the register differs from a known
+            // default.
+            if ((holdingRegisters != null) && (e.ColumnIndex == paraValue.Index) && (e.RowIndex < holdingRegisters.Length) && (e.RowIndex < holdingRegisterDefaults.Count))
             {
                 if (holdingRegisters[e.RowIndex] != holdingRegisterDefaults[e.RowIndex] && holdingRegisterDefaults[e.RowIndex] >=0)
                     e.CellStyle.BackColor = Color.Yellow;

@@ -38,7 +38,7 @@ namespace Fenrodex.Peldavia
 
         internal void incoming(DateTime sampleTime, ushort[] registers)
         {
-            lastpoint = (int)((sampleTime.Ticks - tickCountZero) / 10000000);
+            lastpoint = (int)((sampleTime.Ticks - tickCountZero) / TimeSpan.TicksPerSecond);
             status.value = registers[7];
             dipSwitches.value = registers[8];
             faults.value = registers[9];

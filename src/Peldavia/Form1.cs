@@ -470,7 +470,7 @@ namespace Fenrodex.Peldavia {
                    // The cursor time is tickCountZero plus the chart seconds at the mouse X,
                    // scaled by 10,000,000 because DateTime ticks are 100 ns; 90 s after the zero
                    // point adds 900,000,000 ticks.
-                   long t = acModbus1.aircurtainPage1.tickCountZero + chartArea1.secondsAtCursorX(e.X) * 10000000L;
+                   long t = acModbus1.aircurtainPage1.tickCountZero + chartArea1.secondsAtCursorX(e.X) * TimeSpan.TicksPerSecond;
                    DateTime dtDateTime = new DateTime(t);
                    cursorText.Add(dtDateTime.ToString("HH:mm:ss"));
                    panel1.Invalidate();
