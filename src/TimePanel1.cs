@@ -274,8 +274,7 @@ namespace Fenrodex
 					}
 					else
 					{
-						day dd = currentMarker.ownerDay;
-						dd.deleteMarker(currentMarker);
+						currentMarker.ownerDay.deleteMarker(currentMarker);
 						currentMarker=null;
 					}
 					draggingMarker=false;
@@ -300,8 +299,7 @@ namespace Fenrodex
 				textBox1.Text = h.ToString() + ":" + m.ToString("00") + ":" + s.ToString("00");
 				textBox1.Enabled = true;
 				labelDay.Text = marker.ownerDay.dayName.Substring(0,3);
-				int k = comboBoxActions.Items.IndexOf(marker.action);
-				comboBoxActions.SelectedIndex = k;
+				comboBoxActions.SelectedIndex = comboBoxActions.Items.IndexOf(marker.action);
 			}
 			else
 			{
@@ -575,8 +573,7 @@ namespace Fenrodex
 			if (comboBoxActions.SelectedIndex>=0)
 			if (highlightMarker!=null)
 			{
-			int r = comboBoxActions.SelectedIndex;
-			highlightMarker.updateAction(actionListDataSet.Tables[0].Rows[r]);
+			highlightMarker.updateAction(actionListDataSet.Tables[0].Rows[comboBoxActions.SelectedIndex]);
 			}
 		}
 

@@ -207,7 +207,6 @@ namespace Fenrodex
       float y = 0;
       foreach(string s in nameList)
       {
-        float h = e.Graphics.MeasureString(s, this.Font).Height;
         if(s==value) e.Graphics.FillRectangle(Brushes.Black, 8, y, this.Width, rowHeight-1);
         e.Graphics.DrawString(s,this.Font, Brushes.White, 8, y+1);
         e.Graphics.DrawLine(Pens.Black, 0, y, this.Width, y);

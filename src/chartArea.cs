@@ -115,7 +115,7 @@ namespace Fenrodex
       for (; i < w; i += period)
         canvas.DrawLine(black, i, 0, i, h); // draw the darker vertical grid
 
-      float hspacing = (float)h / (float)lineCount;
+      float hspacing = (float)h / lineCount;
       int lineX;
       for (lineX = 0; lineX <= lineCount; lineX++)
       {
@@ -186,7 +186,7 @@ namespace Fenrodex
     {
       Font tifont = new Font("Tahoma", 9, FontStyle.Italic);
       int lineX;
-      float hspacing = (float)this.Height / (float)lineCount;
+      float hspacing = (float)this.Height / lineCount;
 
       if ((yMax == 256) && (yMin == -256))
       {
@@ -259,8 +259,8 @@ namespace Fenrodex
       {
         // With no parent the exception is logged and heightProp stays -1, so later resizes leave
         // the bounds alone.
-        topProp = (float)this.Top / (float)Parent.Height;
-        heightProp = (float)this.Height / (float)Parent.Height;
+        topProp = (float)this.Top / Parent.Height;
+        heightProp = (float)this.Height / Parent.Height;
       }
       catch(Exception x)
       {

@@ -92,10 +92,7 @@ namespace Fenrodex
             action = dataRow[0].ToString();
             turnsOn = action.StartsWith("On");
             turnsOff = action.StartsWith("Off");
-            string description = dataRow[1].ToString();
-            string mycolour = dataRow[2].ToString();
-            Color clr = Color.FromName(mycolour);
-            mypen = new Pen(clr);
+            mypen = new Pen(Color.FromName(dataRow[2].ToString()));
             setBarColour(dataRow);
             ownerDay.onMarkerChange();
         }

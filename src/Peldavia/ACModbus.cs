@@ -215,7 +215,6 @@ namespace Fenrodex.Peldavia
             {
                 try
                 {
-                    long starttime = DateTime.Now.Ticks;
                     // Input registers are read from offset 0, using coilRegBase as the start. The
                     // count follows the current register map, so the map must be loaded before
                     // polling begins.
@@ -224,9 +223,6 @@ namespace Fenrodex.Peldavia
                     {
                         Debug.WriteLine("Incomplete");
                     }
-
-                    // Poll duration in seconds. A tick is 100 ns.
-                    double poll_dt = (double)(DateTime.Now.Ticks - starttime) / 10000000f;
 
                     rememberInputs(DateTime.Now, registers);
                     processInputs(DateTime.Now, registers);
@@ -819,12 +815,6 @@ namespace Fenrodex.Peldavia
             if (row >= 0)
                 if (parameterGrid["paraDescription", row].Value != null)
                 {
-                    string paramName = parameterGrid["paraDescription", row].Value.ToString();
-                    string paramValue = "";
-
-                    if (parameterGrid["paraValue", row].Value != null)
-                        paramValue = parameterGrid["paraValue", row].Value.ToString();
-
                     if (fcvDialog.setup(row))
                     if (fcvDialog.ShowDialog() == DialogResult.OK)
                     {
@@ -1353,8 +1343,6 @@ namespace Fenrodex.Peldavia
                         {
                             line = logfileImportReadLine();
                             ccc = line.Split(',');
-
-                            string ssss = ccc[13];
 
                             deviceXml = getDeviceXml(ushort.Parse(ccc[12]), ushort.Parse(ccc[13]));
                         }

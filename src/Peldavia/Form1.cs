@@ -76,8 +76,7 @@ namespace Fenrodex.Peldavia {
             }
             usbDeviceCollection.Dispose();
             PnPEntities.Dispose();
-            string[] devs = listOfDevices.Distinct().OrderBy(s => s).ToArray();
-            return devs;
+            return listOfDevices.Distinct().OrderBy(s => s).ToArray();
         }
 
         /// <summary>
@@ -134,7 +133,7 @@ namespace Fenrodex.Peldavia {
                     // Without a version attribute the config is only reported as out of date, and
                     // loading still goes on.
                     if (configXml.Root.Attribute("version") != null) {
-                        this.Text += " : Database " + configXml.Root.Attribute("version").Value.ToString();
+                        this.Text += " : Database " + configXml.Root.Attribute("version").Value;
                     } else {
                         System.Windows.Forms.MessageBox.Show("Error", "Config.xml file out of date");
                     }
@@ -240,7 +239,7 @@ namespace Fenrodex.Peldavia {
             }
             // Scrollbar units are minutes: lastpoint is in seconds, so 7,250 s gives a maximum of
             // 121. The +1 keeps the maximum at least 1 with no data.
-            newMax=(int)(acModbus1.aircurtainPage1.lastpoint / 60) +1;
+            newMax=acModbus1.aircurtainPage1.lastpoint / 60 +1;
             // When the view already reaches the end of the data, it is moved to follow new
             // samples; otherwise only the range grows and the user's scroll position is kept.
             if (hScrollBar1.Value + hScrollBar1.LargeChange >= hScrollBar1.Maximum) {
@@ -309,7 +308,7 @@ namespace Fenrodex.Peldavia {
             // and 7,200 s.
             secondsOnGraph = t*60;
             foreach (Control c in graphpanel.Controls) if (c is chartArea) (c as chartArea).setSecondsOnGraph(t*60);
-            newMax = (int)(acModbus1.aircurtainPage1.lastpoint/60) + 1;
+            newMax = acModbus1.aircurtainPage1.lastpoint/60 + 1;
             if (newMax < 1) newMax = 1;
             hScrollBar1.Maximum = newMax;
             hScrollBar1.LargeChange = secondsOnGraph / 60;
@@ -432,7 +431,7 @@ namespace Fenrodex.Peldavia {
             // cursorSample = -1 means hidden, so repeated calls do nothing.
             if (cursorSample >= 0) {
                 cursorSample = -1;
-                pictureBox1.Visible = false; ;
+                pictureBox1.Visible = false;
                 panel1.Visible = false;
             }
         }
@@ -453,7 +452,7 @@ namespace Fenrodex.Peldavia {
                     pictureBox1.Visible = true;
                     cursorSample = sampleAt;
                     cursorText.Add("sample = " + sampleAt.ToString());
-                    cursorText.Add((acModbus1.sampleTime(sampleAt)));
+                    cursorText.Add(acModbus1.sampleTime(sampleAt));
                     panel1.Visible = true;
                     pictureBox1.Left = e.X;
                     pictureBox1.Height = graphpanel.Height - 20;
