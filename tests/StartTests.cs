@@ -69,7 +69,7 @@ namespace Peldavia.Tests
                 app.Find<ToolStripMenuItem>("menuItemAdvanced").PerformClick();
                 Assert.False(page.labelDipSwitches.Visible);
 
-                app.Find<ToolStripMenuItem>("exitToolStripMenuItem1").PerformClick();
+                app.Find<ToolStripMenuItem>("exitToolStripMenuItem").PerformClick();
                 Assert.False(app.Form.Visible);
             }
         }

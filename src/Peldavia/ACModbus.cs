@@ -665,9 +665,9 @@ namespace Fenrodex.Peldavia
             }
         }
 
-        private System.Xml.Linq.XElement getDeviceXmlAs(ushort device, ushort softwareMajor, ushort softwareMinor, int depth)
+        private XElement getDeviceXmlAs(ushort device, ushort softwareMajor, ushort softwareMinor, int depth)
         {
-            CultureInfo cie = new System.Globalization.CultureInfo("en-GB");
+            CultureInfo culture = new CultureInfo("en-GB");
 
             if (depth < 0)
             {
@@ -693,7 +693,7 @@ namespace Fenrodex.Peldavia
                                 // Version attributes are decimal text, major.minor. Only one
                                 // fractional digit counts, so "3.3" gives 3 and 3. The major part
                                 // is truncated, and the minor part rounded to absorb float error.
-                                float software = float.Parse(n.Attribute("software").Value, cie);
+                                float software = float.Parse(n.Attribute("software").Value, culture);
                                 // rather rough way to take fractions..
                                 UInt16 vmaj = (UInt16)software;
                                 UInt16 vmin = Convert.ToUInt16((software - vmaj) * 10);
@@ -702,7 +702,7 @@ namespace Fenrodex.Peldavia
                                 {
                                     if (n.Attribute("as") != null)
                                     {
-                                        float asver = float.Parse(n.Attribute("as").Value, cie);
+                                        float asver = float.Parse(n.Attribute("as").Value, culture);
                                         UInt16 amaj = (UInt16)asver;
                                         UInt16 amin = Convert.ToUInt16((asver - amaj) * 10);
 
@@ -753,7 +753,7 @@ namespace Fenrodex.Peldavia
         }
 
         // Just the wrapper - could allow close matches here
-        private System.Xml.Linq.XElement getDeviceXml(ushort device, ushort software)
+        private XElement getDeviceXml(ushort device, ushort software)
         {
             // The device reports its software version as one word with major in the high nibble
             // and minor in the low nibble. For example, 0x33 is 3.3 and 0x1A is 1.10.
@@ -782,18 +782,18 @@ namespace Fenrodex.Peldavia
             else if (configXml != null)
             {
                 devicePickShowing = true;
-                XMLDevicePick xdp = new XMLDevicePick(configXml, deviceIdentity);
-                if (xdp.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                XMLDevicePick devicePick = new XMLDevicePick(configXml, deviceIdentity);
+                if (devicePick.ShowDialog() == DialogResult.OK)
                 {
                     devicePickShowing = false;
-                    XElement x = xdp.selectionXml(configXml);
+                    XElement x = devicePick.selectionXml(configXml);
                     // The picked entry's version text is converted the same way as in
                     // getDeviceXmlAs, so the choice resolves through the normal lookup and
                     // redirection path.
                     ushort d = ushort.Parse(x.Attribute("id").Value);
 
-                    CultureInfo cie = new System.Globalization.CultureInfo("en-GB");
-                    float swr = float.Parse(x.Attribute("software").Value, cie);
+                    CultureInfo culture = new CultureInfo("en-GB");
+                    float swr = float.Parse(x.Attribute("software").Value, culture);
                     UInt16 vmaj = (UInt16)swr;
                     UInt16 vmin = Convert.ToUInt16((swr - vmaj) * 10);
 
@@ -822,9 +822,9 @@ namespace Fenrodex.Peldavia
                         {
                             modbusMaster.WriteSingleRegister(slaveId, (ushort)row, fcvDialog.newValue());
                         }
-                        catch (Exception p)
+                        catch (Exception ex)
                         {
-                            MessageBox.Show(p.Message, "Failed to Write");
+                            MessageBox.Show(ex.Message, "Failed to Write");
                         }
 
                         reqHolding(null, null); //Refresh
@@ -867,13 +867,13 @@ namespace Fenrodex.Peldavia
             }
             return false;
         }
-        internal void setParameter(ushort p1, ushort p2)
+        internal void setParameter(ushort address, ushort value)
         {
             if (port.IsOpen)
             {
                 try
                 {
-                    modbusMaster.WriteSingleRegister(slaveId, p1, p2);
+                    modbusMaster.WriteSingleRegister(slaveId, address, value);
 
                     //Refresh
                     reqHolding(null, null);
@@ -927,20 +927,20 @@ namespace Fenrodex.Peldavia
 
         private bool readCoils()
         {
-            bool[] ncoil;
+            bool[] newCoils;
             bool r = true;
 
             try
             {
-                ncoil = modbusMaster.ReadCoils(slaveId, coilRegBase, (ushort)coilNames.Length);
+                newCoils = modbusMaster.ReadCoils(slaveId, coilRegBase, (ushort)coilNames.Length);
 
-                if (ncoil.Length != coils.Length)
+                if (newCoils.Length != coils.Length)
                     Debug.WriteLine("Incomplete Coils");
 
-                for (int r2 = 0; r2 < ncoil.Length; r2++)
-                    if (coils[r2] != ncoil[r2])
+                for (int c = 0; c < newCoils.Length; c++)
+                    if (coils[c] != newCoils[c])
                     {
-                        coils[r2] = ncoil[r2];
+                        coils[c] = newCoils[c];
                         listBoxCoils.Invalidate();
                     }
 
@@ -998,10 +998,10 @@ namespace Fenrodex.Peldavia
         private void listBoxCoils_MouseClick(object sender, MouseEventArgs e)
         {
             // Uses x = 1 so that the row is found from the vertical position alone.
-            int I = listBoxCoils.IndexFromPoint(new Point(1, e.Y));
-            if (I < 0)
+            int coil = listBoxCoils.IndexFromPoint(new Point(1, e.Y));
+            if (coil < 0)
                 return;
-            bool was = coils[I];
+            bool was = coils[coil];
             bool demand = was;
             // Clicks left of x 40 clear the coil and clicks from 40 to 79 set it. Elsewhere a
             // double-click toggles it. A write is sent only when the state changes.
@@ -1019,7 +1019,7 @@ namespace Fenrodex.Peldavia
                 {
                     try
                     {
-                        modbusMaster.WriteSingleCoil(slaveId, (ushort)I, demand);
+                        modbusMaster.WriteSingleCoil(slaveId, (ushort)coil, demand);
                     }
                     catch (Exception ex)
                     {
@@ -1127,7 +1127,7 @@ namespace Fenrodex.Peldavia
             else
             {
                 //Build hex data as expected by BMS/BBT programmers
-                for (int A = 0; A < 3; A++)
+                for (int copy = 0; copy < 3; copy++)
                 {
                     // The 40-character text is written one byte per character. Any character above
                     // 0xFF would be cut down to its low byte.
@@ -1144,7 +1144,7 @@ namespace Fenrodex.Peldavia
                     // three 512-byte blocks, each holding the 40-byte name followed by registers
                     // 20 onward in low-byte-first order. This only holds while 40 + 2 × (count −
                     // 20) is no more than 512.
-                    while (hexData.Count < (512 * (A + 1)))
+                    while (hexData.Count < (512 * (copy + 1)))
                         hexData.Add(0);
                 }
                 
@@ -1204,21 +1204,21 @@ namespace Fenrodex.Peldavia
             }
         }
 
-        internal void logFileStart(string p)
+        internal void logFileStart(string path)
         {
-            DlgLogInterval ddd = new DlgLogInterval();
-            if (ddd.ShowDialog() == DialogResult.OK)
+            DlgLogInterval intervalDialog = new DlgLogInterval();
+            if (intervalDialog.ShowDialog() == DialogResult.OK)
             {
                 // The interval is converted from seconds to ticks. For 5 s that is 50,000,000
                 // ticks.
-                logInterval = ddd.interval() * TimeSpan.TicksPerSecond;
-                logfile = new StreamWriter(p);
+                logInterval = intervalDialog.interval() * TimeSpan.TicksPerSecond;
+                logfile = new StreamWriter(path);
 
                 // The first sample is due at once.
                 nextLog = DateTime.Now.Ticks;
 
-                CultureInfo cie = new System.Globalization.CultureInfo("en-GB");
-                logfile.WriteLine("Aircurtain Modbus Log : " + DateTime.Now.ToString("",cie));
+                CultureInfo culture = new CultureInfo("en-GB");
+                logfile.WriteLine("Aircurtain Modbus Log : " + DateTime.Now.ToString("",culture));
                 logfile.WriteLine("");
 
                 //Holding Set
@@ -1249,13 +1249,13 @@ namespace Fenrodex.Peldavia
                 // These column titles must match the field order written by saveToLog: time,
                 // packed hex, status, DT, AT, LAT target, LAT, PWR, IN0, IN1, and then the raw
                 // registers.
-                string hedr = "Input registers,Modbus,Status,DT,AT,LAT target,LAT,PWR,IN0,IN1,";
+                string header = "Input registers,Modbus,Status,DT,AT,LAT target,LAT,PWR,IN0,IN1,";
                 for (int r = 0; r < inputRegisterNames.Count; r++)
                 {
                     string name = inputRegisterNames[r];
-                    hedr += name + ",";
+                    header += name + ",";
                 }
-                logfile.WriteLine(hedr);
+                logfile.WriteLine(header);
             }
             else
             {
@@ -1267,15 +1267,15 @@ namespace Fenrodex.Peldavia
 
         private void saveToLog(ushort[] registers)
         {
-            string sss = "";
+            string packedRegisters = "";
 
             //pack up input registers
             for (int s = 0; s < registers.Length; s++)
-                sss += registers[s].ToString("X4");
+                packedRegisters += registers[s].ToString("X4");
 
             string line;
             // A fixed timestamp pattern is used here. The import parses it with en-GB culture.
-            line = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "," + sss + ",";
+            line = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "," + packedRegisters + ",";
             // Commas inside label text are replaced so each label stays in a single CSV column.
             line += aircurtainPage1.labelStatus.Text.Replace(',', '+') + ",";
             line += aircurtainPage1.labelDT.Text.Replace(" degC", "").Replace(',', '.') + ",";
@@ -1297,11 +1297,11 @@ namespace Fenrodex.Peldavia
             if (nextLog < DateTime.Now.Ticks) nextLog = DateTime.Now.Ticks;
         }
         
-        internal void importLog(string p)
+        internal void importLog(string path)
         {
             try
             {
-                logfileImport = new StreamReader(p);
+                logfileImport = new StreamReader(path);
                 importLogTimer.Enabled = (logfileImport != null);
                 firstLogLine = 0;
             }
@@ -1335,27 +1335,27 @@ namespace Fenrodex.Peldavia
                     //Update Names and Defaults
                     if (line.StartsWith("Holding registers"))
                     {
-                        string[] ccc = line.Split(',');
+                        string[] cells = line.Split(',');
                         // The header must name the software version in column 13. The next line's
                         // columns 12 and 13 are then read as the device id and software word for
                         // the XML lookup.
-                        if (ccc.Length > 13 && ccc[13].ToLower().StartsWith("software version"))
+                        if (cells.Length > 13 && cells[13].ToLower().StartsWith("software version"))
                         {
                             line = logfileImportReadLine();
-                            ccc = line.Split(',');
+                            cells = line.Split(',');
 
-                            deviceXml = getDeviceXml(ushort.Parse(ccc[12]), ushort.Parse(ccc[13]));
+                            deviceXml = getDeviceXml(ushort.Parse(cells[12]), ushort.Parse(cells[13]));
                         }
                         else
                             MessageBox.Show("Expected Software Version in Holding Registers");
 
-                        // If the version header is missing, ccc still holds the header text and
+                        // If the version header is missing, cells still holds the header text and
                         // the fallback's ushort.Parse throws. The catch below reports that with
                         // the line count.
                         if (deviceXml != null)
                             getRegNamesFromXml();
                         else
-                            getRegNamesFallback(ushort.Parse(ccc[12]), ushort.Parse(ccc[13]));
+                            getRegNamesFallback(ushort.Parse(cells[12]), ushort.Parse(cells[13]));
 
                         //Configure Grid Rows
                         setupGridNames();
@@ -1380,12 +1380,12 @@ namespace Fenrodex.Peldavia
                     // from a device with a different register map, is silently skipped.
                     if ((lines.Length >= 2) && (lines[1].Length == (inputRegisterNames.Count * 4)))
                     {
-                        CultureInfo cie = new System.Globalization.CultureInfo("en-GB");
+                        CultureInfo culture = new CultureInfo("en-GB");
 
                         //Unpack
                         // 0 1    2        3  4  5 6   7  8   9  10 11
                         // ,ss,57D000000000,47,36,a,20,32.0,85.7,3.3,3.3,
-                        DateTime sampleTime = DateTime.Parse(lines[0],cie);
+                        DateTime sampleTime = DateTime.Parse(lines[0],culture);
 
                         // The first accepted sample sets the chart's time zero, so the replayed
                         // timestamps start at 0.
@@ -1400,16 +1400,16 @@ namespace Fenrodex.Peldavia
                             // Four hex digits per register, in register order. For example, "57D0"
                             // gives 0x57D0, which is 22480.
                             string rh = lines[1].Substring(r * 4, 4);
-                            register[r] = ushort.Parse(rh, System.Globalization.NumberStyles.HexNumber, cie);
+                            register[r] = ushort.Parse(rh, NumberStyles.HexNumber, culture);
                         }
 
                         rememberInputs(sampleTime, register);
                         processInputs(sampleTime, register);
                     }
                 }
-                catch (Exception ze)
+                catch (Exception ex)
                 {
-                    MessageBox.Show("Exception : " + ze.Message + "\r\n at line" + importLineCount.ToString());
+                    MessageBox.Show("Exception : " + ex.Message + "\r\n at line" + importLineCount.ToString());
                 }
 
         }
@@ -1517,9 +1517,9 @@ namespace Fenrodex.Peldavia
                 //Refresh
                 reqHolding(null, null);
             }
-            catch (Exception p)
+            catch (Exception ex)
             {
-                MessageBox.Show(p.Message, "Failed to Unlock");
+                MessageBox.Show(ex.Message, "Failed to Unlock");
             }
         }
 
@@ -1531,9 +1531,9 @@ namespace Fenrodex.Peldavia
                 //Refresh
                 reqHolding(null, null);
             }
-            catch (Exception p)
+            catch (Exception ex)
             {
-                MessageBox.Show(p.Message, "Failed to Write");
+                MessageBox.Show(ex.Message, "Failed to Write");
             }
         }
 

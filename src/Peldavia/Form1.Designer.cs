@@ -34,10 +34,10 @@ namespace Fenrodex.Peldavia {
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.loadHoldingRegistersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.saveHoldingRegistersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.menuItemAdvanced = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-            this.exitToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.connectToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.baudToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuBaud9600 = new System.Windows.Forms.ToolStripMenuItem();
@@ -202,10 +202,10 @@ namespace Fenrodex.Peldavia {
             this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.loadHoldingRegistersToolStripMenuItem,
             this.saveHoldingRegistersToolStripMenuItem,
-            this.exitToolStripMenuItem,
+            this.toolStripSeparator2,
             this.menuItemAdvanced,
             this.toolStripSeparator1,
-            this.exitToolStripMenuItem1});
+            this.exitToolStripMenuItem});
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
             this.fileToolStripMenuItem.Size = new System.Drawing.Size(37, 20);
             this.fileToolStripMenuItem.Text = "File";
@@ -224,29 +224,29 @@ namespace Fenrodex.Peldavia {
             this.saveHoldingRegistersToolStripMenuItem.Text = "Save Holding Registers";
             this.saveHoldingRegistersToolStripMenuItem.Click += new System.EventHandler(this.saveHoldingRegistersToolStripMenuItem_Click);
             // 
-            // exitToolStripMenuItem
+            // toolStripSeparator2
             // 
-            this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
-            this.exitToolStripMenuItem.Size = new System.Drawing.Size(193, 6);
+            this.toolStripSeparator2.Name = "toolStripSeparator2";
+            this.toolStripSeparator2.Size = new System.Drawing.Size(193, 6);
             // 
             // menuItemAdvanced
             // 
             this.menuItemAdvanced.Name = "menuItemAdvanced";
             this.menuItemAdvanced.Size = new System.Drawing.Size(196, 22);
             this.menuItemAdvanced.Text = "Advanced mode";
-            this.menuItemAdvanced.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.menuItemAdvanced.Click += new System.EventHandler(this.menuItemAdvanced_Click);
             // 
             // toolStripSeparator1
             // 
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.toolStripSeparator1.Size = new System.Drawing.Size(193, 6);
             // 
-            // exitToolStripMenuItem1
+            // exitToolStripMenuItem
             // 
-            this.exitToolStripMenuItem1.Name = "exitToolStripMenuItem1";
-            this.exitToolStripMenuItem1.Size = new System.Drawing.Size(196, 22);
-            this.exitToolStripMenuItem1.Text = "Exit";
-            this.exitToolStripMenuItem1.Click += new System.EventHandler(this.exitToolStripMenuItem1_Click);
+            this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
+            this.exitToolStripMenuItem.Size = new System.Drawing.Size(196, 22);
+            this.exitToolStripMenuItem.Text = "Exit";
+            this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
             // 
             // connectToolStripMenuItem
             // 
@@ -673,8 +673,8 @@ namespace Fenrodex.Peldavia {
         private System.Windows.Forms.Timer timerSplash;
         private System.Windows.Forms.Panel panelLogo;
         private System.Windows.Forms.PictureBox pictureBox2;
-        private System.Windows.Forms.ToolStripSeparator exitToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem menuItemAdvanced;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
     }

@@ -85,7 +85,7 @@ namespace Fenrodex.Peldavia {
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e) {
             List<string> newPorts = new List<string>();
-            List<string> windrops=new List<string>();
+            List<string> droppedPorts=new List<string>();
             newPorts.AddRange(GetUSBCOMDevices("*"));
             newPorts.Add("[log file]");
             foreach (string newport in newPorts) { 
@@ -98,12 +98,12 @@ namespace Fenrodex.Peldavia {
             // enumerated.
             foreach (string oldport in comports) {
                 if (!newPorts.Contains(oldport)) {
-                    windrops.Add(oldport);
+                    droppedPorts.Add(oldport);
                 }
             }
-            foreach (string windrop in windrops) {
-                comports.Remove(windrop);
-                checkedListCommPorts.Items.Remove(windrop);
+            foreach (string droppedPort in droppedPorts) {
+                comports.Remove(droppedPort);
+                checkedListCommPorts.Items.Remove(droppedPort);
             }
         }
 
@@ -138,8 +138,8 @@ namespace Fenrodex.Peldavia {
                         System.Windows.Forms.MessageBox.Show("Error", "Config.xml file out of date");
                     }
                 } else System.Windows.Forms.MessageBox.Show("Cannot find file", "Problem reading config.xml file");
-            } catch (Exception E) {
-                System.Windows.Forms.MessageBox.Show(E.Message, "Problem reading config.xml file");
+            } catch (Exception ex) {
+                System.Windows.Forms.MessageBox.Show(ex.Message, "Problem reading config.xml file");
             }
             // init still runs when config.xml failed to load, so configXml may be null here.
             // Errors are only written to debug output.
@@ -149,8 +149,8 @@ namespace Fenrodex.Peldavia {
                 timer3.Enabled = true;
                 this.WindowState = FormWindowState.Maximized;
                 domainUpDown1_SelectedItemChanged(null, null);
-            } catch (Exception E) {
-                System.Diagnostics.Debug.WriteLine("Form1_Load():" + E.Message);
+            } catch (Exception ex) {
+                System.Diagnostics.Debug.WriteLine("Form1_Load():" + ex.Message);
             } 
         }
 
@@ -347,11 +347,11 @@ namespace Fenrodex.Peldavia {
             baud(38400);
         }
 
-        private void baud(int p) {
-            menuBaud9600.Checked = (p == 9600);
-            menuBaud19200.Checked = (p == 19200);
-            menuBaud38400.Checked = (p == 38400);
-            baudRate=p;
+        private void baud(int rate) {
+            menuBaud9600.Checked = (rate == 9600);
+            menuBaud19200.Checked = (rate == 19200);
+            menuBaud38400.Checked = (rate == 38400);
+            baudRate=rate;
             // Re-running the selection handler reconnects the selected port, if it is still
             // checked, at the new rate.
             checkedListCommPorts_SelectedIndexChanged(null, null);
@@ -536,11 +536,11 @@ namespace Fenrodex.Peldavia {
             pictureBox2.Width = panelLogo.Width-4;
         }
 
-        private void exitToolStripMenuItem1_Click(object sender, EventArgs e) {
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e) {
             Close();
         }
 
-        private void toolStripMenuItem1_Click(object sender, EventArgs e) {
+        private void menuItemAdvanced_Click(object sender, EventArgs e) {
             menuItemAdvanced.Checked = !menuItemAdvanced.Checked;
             acModbus1.aircurtainPage1.advancedMode(menuItemAdvanced.Checked);
         }
