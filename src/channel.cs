@@ -158,8 +158,8 @@ namespace Fenrodex
     internal void drawNewBits(Graphics canvas)
     {
       float xscale = canvas.VisibleClipBounds.Width / chart.secondsOnGraph;
-      float yastrans = -yMin * 1000f/ (yMax - yMin);
-      canvas.TranslateTransform(0, yastrans);
+      float yShift = -yMin * 1000f/ (yMax - yMin);
+      canvas.TranslateTransform(0, yShift);
       if (isBargraph)
       {
         if (newBars.Count > 0) canvas.FillRectangles(graphBrush, newBars.ToArray());
@@ -170,7 +170,7 @@ namespace Fenrodex
         canvas.DrawPath(graphPen, newPlotPoints);
         newPlotPoints.Reset();
       }
-      canvas.TranslateTransform(0, -yastrans);
+      canvas.TranslateTransform(0, -yShift);
       needsRedraw = false;
     }
 

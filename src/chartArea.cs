@@ -62,11 +62,11 @@ namespace Fenrodex
         // Plot points are stored already scaled by 1000 / (yMax - yMin), and this shift puts the
         // channel's yMin on the bottom. For yMin 20, yMax 120: scale 10, shift -200, so 20 lands
         // at 0 and 120 at 1000.
-        float chYsn = -ch.yMin * 1000 / (ch.yMax - ch.yMin);
-        e.Graphics.TranslateTransform(0, chYsn);
+        float yShift = -ch.yMin * 1000 / (ch.yMax - ch.yMin);
+        e.Graphics.TranslateTransform(0, yShift);
         if (ch.isBargraph) { if (ch.bars.Count > 0) e.Graphics.FillRectangles(ch.graphBrush, ch.bars.ToArray()); }
           e.Graphics.DrawPath(ch.graphPen, ch.plotPoints);
-        e.Graphics.TranslateTransform(0, -chYsn);
+        e.Graphics.TranslateTransform(0, -yShift);
       }
       e.Graphics.ResetTransform();
       drawGraphLabels(e.Graphics);
@@ -103,24 +103,24 @@ namespace Fenrodex
       // Starts at the first multiple of s at or after secondsAtX0. For secondsAtX0 = 1000 and s =
       // 900: 2 - 1.111 = 0.889 spacings, about 95.2 pixels, the 1800-second mark.
       float gridtime = (secondsAtX0 / s);
-      float wholemins;
-      wholemins = (float)System.Math.Ceiling(gridtime) - gridtime;
-      i = wholemins * spacing;
+      float toFirstLine;
+      toFirstLine = (float)System.Math.Ceiling(gridtime) - gridtime;
+      i = toFirstLine * spacing;
       for (; i < w; i += spacing)
         canvas.DrawLine(grey, i, 0, i, h); // draw the lighter vertical grid
 
       gridtime = (secondsAtX0 / p);
-      wholemins = (float)System.Math.Ceiling(gridtime) - gridtime;
-      i = wholemins * period;
+      toFirstLine = (float)System.Math.Ceiling(gridtime) - gridtime;
+      i = toFirstLine * period;
       for (; i < w; i += period)
         canvas.DrawLine(black, i, 0, i, h); // draw the darker vertical grid
 
       float hspacing = (float)h / lineCount;
-      int lineX;
-      for (lineX = 0; lineX <= lineCount; lineX++)
+      int lineY;
+      for (lineY = 0; lineY <= lineCount; lineY++)
       {
-        if (lineX % 10 == 0) canvas.DrawLine(black, 0, (int)(h - 1 - lineX * hspacing), w, (int)(h - 1 - lineX * hspacing));
-        else canvas.DrawLine(grey, 0, (int)(h - 1 - lineX * hspacing), w, (int)(h - 1 - lineX * hspacing));
+        if (lineY % 10 == 0) canvas.DrawLine(black, 0, (int)(h - 1 - lineY * hspacing), w, (int)(h - 1 - lineY * hspacing));
+        else canvas.DrawLine(grey, 0, (int)(h - 1 - lineY * hspacing), w, (int)(h - 1 - lineY * hspacing));
       }
       // This exact range gets "-", "0" and "+" marks and a legend instead of numeric labels.
       if ((yMax == 256) && (yMin == -256))
@@ -128,30 +128,30 @@ namespace Fenrodex
         int textWidth = System.Convert.ToInt32(canvas.MeasureString("+", tifont).Width);
         int textHeight = System.Convert.ToInt32(canvas.MeasureString("+", tifont).Height);
 
-        lineX = h - 8;
-        canvas.FillRectangle(white, 1, lineX - 7, textWidth + 5, textHeight + 2);
-        canvas.DrawString("-", tifont, bkBrush, 2, lineX - 6);
+        lineY = h - 8;
+        canvas.FillRectangle(white, 1, lineY - 7, textWidth + 5, textHeight + 2);
+        canvas.DrawString("-", tifont, bkBrush, 2, lineY - 6);
 
-        lineX = (int)(h - (lineCount * hspacing / 2));
-        canvas.FillRectangle(white, 1, lineX - 7, textWidth + 5, textHeight + 2);
-        canvas.DrawString("0", tifont, bkBrush, 2, lineX - 6);
+        lineY = (int)(h - (lineCount * hspacing / 2));
+        canvas.FillRectangle(white, 1, lineY - 7, textWidth + 5, textHeight + 2);
+        canvas.DrawString("0", tifont, bkBrush, 2, lineY - 6);
 
-        lineX = (int)(h - (lineCount * hspacing));
-        lineX += 8;
-        canvas.FillRectangle(white, 1, lineX - 7, textWidth + 5, textHeight + 2);
-        canvas.DrawString("+", tifont, bkBrush, 2, lineX - 6);
+        lineY = (int)(h - (lineCount * hspacing));
+        lineY += 8;
+        canvas.FillRectangle(white, 1, lineY - 7, textWidth + 5, textHeight + 2);
+        canvas.DrawString("+", tifont, bkBrush, 2, lineY - 6);
 
         canvas.DrawString("Proportional", tifont,
-          Brushes.Red, 20, lineX - 6);
+          Brushes.Red, 20, lineY - 6);
         canvas.DrawString("Integral", tifont,
-          Brushes.Black, 20, lineX - 6 + textHeight);
+          Brushes.Black, 20, lineY - 6 + textHeight);
         canvas.DrawString("Differential", tifont,
-          Brushes.Blue, 20, lineX - 6 + textHeight * 2);
+          Brushes.Blue, 20, lineY - 6 + textHeight * 2);
       }
       else
         for (int line = 0; line <= lineCount; line++)
         {
-          lineX = (int)(h - (line * hspacing));
+          lineY = (int)(h - (line * hspacing));
           // Label value = line × (yMax - yMin) / lineCount + yMin. For 0 to 100 with 20 lines that
           // gives 0, 5, ..., 100.
           string t = ((double)line * (yMax - yMin) / lineCount + yMin).ToString();
@@ -159,24 +159,24 @@ namespace Fenrodex
           int textHeight = System.Convert.ToInt32(canvas.MeasureString(t, tifont).Height);
           // The bottom label moves up and the top label moves down by 8 pixels so both stay inside
           // the control.
-          if (line == 0) lineX -= 8;
-          if (line == lineCount) lineX += 8;
-          canvas.FillRectangle(white, 1, lineX - 7, textWidth + 5, textHeight + 2);
-          canvas.DrawString(t, tifont, bkBrush, 2, lineX - 6);
+          if (line == 0) lineY -= 8;
+          if (line == lineCount) lineY += 8;
+          canvas.FillRectangle(white, 1, lineY - 7, textWidth + 5, textHeight + 2);
+          canvas.DrawString(t, tifont, bkBrush, 2, lineY - 6);
         }
       if (HasBScale)
       {
         for (int line = 0; line <= lineCount; line++)
         {
-          lineX = (int)(h - (line * hspacing));
+          lineY = (int)(h - (line * hspacing));
           string t = ((double)line * (yMaxB - yMinB) / lineCount + yMinB).ToString();
           int textWidth = System.Convert.ToInt32(canvas.MeasureString(t, tifont).Width);
           int textHeight = System.Convert.ToInt32(canvas.MeasureString(t, tifont).Height);
-          if (line == 0) lineX -= 8;
-          if (line == lineCount) lineX += 8;
+          if (line == 0) lineY -= 8;
+          if (line == lineCount) lineY += 8;
           // Right-aligned against the control's edge.
-          canvas.FillRectangle(white, Width - textWidth - 5, lineX - 7, textWidth + 5, textHeight + 2);
-          canvas.DrawString(t, tifont, bkBrush, Width - textWidth - 5, lineX - 6);
+          canvas.FillRectangle(white, Width - textWidth - 5, lineY - 7, textWidth + 5, textHeight + 2);
+          canvas.DrawString(t, tifont, bkBrush, Width - textWidth - 5, lineY - 6);
         }
       }
       tifont.Dispose(); grey.Dispose(); black.Dispose(); white.Dispose(); bkBrush.Dispose();
@@ -185,7 +185,7 @@ namespace Fenrodex
     private void drawGraphLabels(Graphics canvas)
     {
       Font tifont = new Font("Tahoma", 9, FontStyle.Italic);
-      int lineX;
+      int lineY;
       float hspacing = (float)this.Height / lineCount;
 
       if ((yMax == 256) && (yMin == -256))
@@ -193,50 +193,50 @@ namespace Fenrodex
         int textWidth = System.Convert.ToInt32(canvas.MeasureString("+", tifont).Width);
         int textHeight = System.Convert.ToInt32(canvas.MeasureString("+", tifont).Height);
 
-        lineX = Height - 8;
-        canvas.FillRectangle(whiteBrush, 1, lineX - 7, textWidth + 5, textHeight + 2);
-        canvas.DrawString("-", tifont, textBrush, 2, lineX - 6);
+        lineY = Height - 8;
+        canvas.FillRectangle(whiteBrush, 1, lineY - 7, textWidth + 5, textHeight + 2);
+        canvas.DrawString("-", tifont, textBrush, 2, lineY - 6);
 
-        lineX = (int)(Height - (lineCount * hspacing / 2));
-        canvas.FillRectangle(whiteBrush, 1, lineX - 7, textWidth + 5, textHeight + 2);
-        canvas.DrawString("0", tifont, textBrush, 2, lineX - 6);
+        lineY = (int)(Height - (lineCount * hspacing / 2));
+        canvas.FillRectangle(whiteBrush, 1, lineY - 7, textWidth + 5, textHeight + 2);
+        canvas.DrawString("0", tifont, textBrush, 2, lineY - 6);
 
-        lineX = (int)(Height - (lineCount * hspacing));
-        lineX += 8;
-        canvas.FillRectangle(whiteBrush, 1, lineX - 7, textWidth + 5, textHeight + 2);
-        canvas.DrawString("+", tifont, textBrush, 2, lineX - 6);
+        lineY = (int)(Height - (lineCount * hspacing));
+        lineY += 8;
+        canvas.FillRectangle(whiteBrush, 1, lineY - 7, textWidth + 5, textHeight + 2);
+        canvas.DrawString("+", tifont, textBrush, 2, lineY - 6);
         Brush bkBrush = Brushes.Black;
         canvas.DrawString("Proportional", tifont,
-          bkBrush, 20, lineX - 6);
+          bkBrush, 20, lineY - 6);
         canvas.DrawString("Integral", tifont,
-          Brushes.Red, 20, lineX - 6 + textHeight);
+          Brushes.Red, 20, lineY - 6 + textHeight);
         canvas.DrawString("Differential", tifont,
-          Brushes.Blue, 20, lineX - 6 + textHeight * 2);
+          Brushes.Blue, 20, lineY - 6 + textHeight * 2);
       }
       else
         for (int line = 0; line <= lineCount; line++)
         {
-          lineX = (int)(Height - (line * hspacing));
+          lineY = (int)(Height - (line * hspacing));
           string t = ((double)line * (yMax - yMin) / lineCount + yMin).ToString();
           int textWidth = System.Convert.ToInt32(canvas.MeasureString(t, tifont).Width);
           int textHeight = System.Convert.ToInt32(canvas.MeasureString(t, tifont).Height);
-          if (line == 0) lineX -= 8;
-          if (line == lineCount) lineX += 8;
-          canvas.FillRectangle(whiteBrush, 1, lineX - 7, textWidth + 5, textHeight + 2);
-          canvas.DrawString(t, tifont, textBrush, 2, lineX - 6);
+          if (line == 0) lineY -= 8;
+          if (line == lineCount) lineY += 8;
+          canvas.FillRectangle(whiteBrush, 1, lineY - 7, textWidth + 5, textHeight + 2);
+          canvas.DrawString(t, tifont, textBrush, 2, lineY - 6);
         }
       if (HasBScale)
       {
         for (int line = 0; line <= lineCount; line++)
         {
-          lineX = (int)(Height - (line * hspacing));
+          lineY = (int)(Height - (line * hspacing));
           string t = ((double)line * (yMaxB - yMinB) / lineCount + yMinB).ToString();
           int textWidth = System.Convert.ToInt32(canvas.MeasureString(t, tifont).Width);
           int textHeight = System.Convert.ToInt32(canvas.MeasureString(t, tifont).Height);
-          if (line == 0) lineX -= 8;
-          if (line == lineCount) lineX += 8;
-          canvas.FillRectangle(whiteBrush, Width - textWidth - 5, lineX - 7, textWidth + 5, textHeight + 2);
-          canvas.DrawString(t, tifont, textBrush, Width - textWidth - 5, lineX - 6);
+          if (line == 0) lineY -= 8;
+          if (line == lineCount) lineY += 8;
+          canvas.FillRectangle(whiteBrush, Width - textWidth - 5, lineY - 7, textWidth + 5, textHeight + 2);
+          canvas.DrawString(t, tifont, textBrush, Width - textWidth - 5, lineY - 6);
         }
       }
       tifont.Dispose();
@@ -289,23 +289,23 @@ namespace Fenrodex
     public delegate void chartMouseMoveEvent(object sender, MouseEventArgs e);
     public event chartMouseMoveEvent onMouseMove;
 
-    internal void setSecondsOnGraph(int p)
+    internal void setSecondsOnGraph(int seconds)
     {
-      secondsOnGraph = p;
+      secondsOnGraph = seconds;
       this.Invalidate();
     }
 
-    internal void setChartStart(int p)
+    internal void setChartStart(int seconds)
     {
-      secondsAtX0 = p;
+      secondsAtX0 = seconds;
       this.Invalidate();
     }
 
-    internal void adjustYscale(int p)
+    internal void adjustYscale(int offset)
     {
       // Only the offset changes, not the span, so points already scaled by 1000 / (yMax - yMin)
       // stay valid. B-scale channels keep their range.
-      yMin += p; yMax += p;
+      yMin += offset; yMax += offset;
       foreach (channel ch in lines) if (!ch.plotOnBScale) { ch.yMax = yMax; ch.yMin = yMin; }
       this.Invalidate();
     }
