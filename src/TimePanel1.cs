@@ -26,7 +26,7 @@ namespace Fenrodex
 		private bool draggingMarker = false;
 		private bool onBox;	//are we pointing at the box with the text at the top of the marker
 		private timeMarker highlightMarker= null;
-		public Pen blk = new Pen(System.Drawing.Color.Gray);
+		public Pen gridPen = new Pen(System.Drawing.Color.Gray);
 		private actionList actionListDialog;
 		private ActionSelectorForm actionSelector;
 		private System.Data.DataSet	actionListDataSet = new System.Data.DataSet();
@@ -59,7 +59,7 @@ namespace Fenrodex
 		internal void TimePanel1_Load(object sender, EventArgs e)
 		{
 			
-			string testdata =
+			string defaultEvents =
 				"<events>" +
 				"<day name='Saturday'><event time='32400' action='On' /><event time='61200' action='Off' /></day>" +
 				"<day name='Sunday'><event time='32400' action='On' /><event time='61200' action='Off' /></day>" +
@@ -110,7 +110,7 @@ namespace Fenrodex
 			}
 			else
 			{
-				markersXml.LoadXml(testdata);
+				markersXml.LoadXml(defaultEvents);
 				if (!DesignMode)
 					MessageBox.Show("Created event file curtainCall.xml");
 				// Saved by timer1 once the days are built.
@@ -203,7 +203,7 @@ namespace Fenrodex
 			for (int i=0;i<=24;i++)
 			{
 				e.Graphics.DrawString(i.ToString("d2"),Font,Brushes.Black,px,y1+10,sf);
-				e.Graphics.DrawLine(blk,px,y0,px,y1+5);
+				e.Graphics.DrawLine(gridPen,px,y0,px,y1+5);
 				px +=pixelsPerHour;
 			}
 			foreach(day d in days)				//vertical marker lines
@@ -232,7 +232,7 @@ namespace Fenrodex
 					{
 						if (dy.testMouseOnDay(e.X,e.Y))
 						{
-							currentMarker = dy.testmouseOnMarker(e.X,e.Y);
+							currentMarker = dy.testMouseOnMarker(e.X,e.Y);
 						}
 					}
 				}
@@ -364,7 +364,7 @@ namespace Fenrodex
 				{
 					if (dy.testMouseOnDay(p.X,p.Y))
 					{	//on day
-						currentMarker = dy.testmouseOnMarker(p.X,p.Y);
+						currentMarker = dy.testMouseOnMarker(p.X,p.Y);
 						if (currentMarker==null) //add a new control here
 						{
 							dy.addMarkerAtCursor(p);
@@ -629,7 +629,7 @@ namespace Fenrodex
 			{
 				components.Dispose();
 			}
-			blk.Dispose();
+			gridPen.Dispose();
 			base.Dispose (disposing);
 		}
 		

@@ -161,10 +161,10 @@ namespace Fenrodex
     /// Shows the list and offers a dialog pre-filled with the given name and a black colour. The
     /// row is added and saved only on OK.
     /// </summary>
-    internal void addMissing(string ma)
+    internal void addMissing(string missingAction)
     {
       this.Show();
-      ActionDialog ad = new ActionDialog(ma, "","Black","");
+      ActionDialog ad = new ActionDialog(missingAction, "","Black","");
       if (ad.ShowDialog() == DialogResult.OK)
       {
         data.Tables[0].Rows.Add(new object[] { ad.getName(), ad.verb,ad.getColour() ,ad.getBarColour() });

@@ -18,7 +18,7 @@ namespace Fenrodex
 		public int n;
 		private int y,h;
 		public List<timeMarker> markers=new List<timeMarker>();
-		private CheckBox checkBox1;
+		private CheckBox checkBoxEnabled;
 		public string errors="";
 		public day(string _dayName,int _n,TimePanel1 tp, int ypos,int height,day _previousDay)
 		{
@@ -52,21 +52,21 @@ namespace Fenrodex
 				markers.Add(new timeMarker(this,DateTime.Parse("09:00:00",System.Globalization.CultureInfo.InvariantCulture),"On"));
 				markers.Add(new timeMarker(this,DateTime.Parse("17:00:00",System.Globalization.CultureInfo.InvariantCulture),"Off"));
 			}
-			checkBox1 = new System.Windows.Forms.CheckBox();
-			this.checkBox1.AutoSize = true;
-			this.checkBox1.Location = new System.Drawing.Point(33, y+8);
-			this.checkBox1.Name = "check_"+dayName;
-			this.checkBox1.Size = new System.Drawing.Size(68, 17);
-			this.checkBox1.TabIndex = 0;
-			this.checkBox1.Text = dayName;
-			this.checkBox1.UseVisualStyleBackColor = true;
+			checkBoxEnabled = new System.Windows.Forms.CheckBox();
+			this.checkBoxEnabled.AutoSize = true;
+			this.checkBoxEnabled.Location = new System.Drawing.Point(33, y+8);
+			this.checkBoxEnabled.Name = "check_"+dayName;
+			this.checkBoxEnabled.Size = new System.Drawing.Size(68, 17);
+			this.checkBoxEnabled.TabIndex = 0;
+			this.checkBoxEnabled.Text = dayName;
+			this.checkBoxEnabled.UseVisualStyleBackColor = true;
 			// A missing enabled attribute means the day is enabled.
 			if (day != null && day.Attributes["enabled"]!=null)
-				this.checkBox1.Checked = day.Attributes["enabled"].Value.ToLower()=="true";
+				this.checkBoxEnabled.Checked = day.Attributes["enabled"].Value.ToLower()=="true";
 			else
-				this.checkBox1.Checked = true;
-			this.checkBox1.CheckedChanged+=new EventHandler(checkBox1_CheckedChanged);
-			owner.Controls.Add(this.checkBox1);
+				this.checkBoxEnabled.Checked = true;
+			this.checkBoxEnabled.CheckedChanged+=new EventHandler(checkBoxEnabled_CheckedChanged);
+			owner.Controls.Add(this.checkBoxEnabled);
 		}
 
 		internal void setPrevNext(day prev, day next)
@@ -91,35 +91,35 @@ namespace Fenrodex
 		}
 
 		/// <summary>
-		/// Skips disabled or empty days, searching at most p days forward; null when none in range
-		/// has markers.
+		/// Skips disabled or empty days, searching at most the given number of days forward; null
+		/// when none in range has markers.
 		/// </summary>
-		internal timeMarker markersFirst(int p)
+		internal timeMarker markersFirst(int days)
 		{
-			if (markers.Count>0 && checkBox1.Checked)
+			if (markers.Count>0 && checkBoxEnabled.Checked)
 				return markers.First();
-			if (p>0 && nextDay!= null)
-				return nextDay.markersFirst(p-1);
+			if (days>0 && nextDay!= null)
+				return nextDay.markersFirst(days-1);
 			return null;
 		}
-		internal timeMarker markersLast(int p)
+		internal timeMarker markersLast(int days)
 		{
-			if (markers.Count>0 && checkBox1.Checked)
+			if (markers.Count>0 && checkBoxEnabled.Checked)
 				return markers.Last();
-			if (p>0 && previousDay!= null)
-				return previousDay.markersLast(p-1);
+			if (days>0 && previousDay!= null)
+				return previousDay.markersLast(days-1);
 			return null;
 		}
 
-		void checkBox1_CheckedChanged(object sender, EventArgs e)
+		void checkBoxEnabled_CheckedChanged(object sender, EventArgs e)
 		{
 			owner.somethingChanged();
 		}
 
 		internal void paintOn(Graphics canvas)
 		{
-			canvas.DrawLine(owner.blk,0,y,owner.x1,y);
-			canvas.DrawLine(owner.blk,0,y+h-2,owner.x1,y+h-2);
+			canvas.DrawLine(owner.gridPen,0,y,owner.x1,y);
+			canvas.DrawLine(owner.gridPen,0,y+h-2,owner.x1,y+h-2);
 			bool top=true;	//buttons above line
 			foreach(timeMarker j in markers)
 			{
@@ -133,7 +133,7 @@ namespace Fenrodex
 			int px = owner.x0;
 			int ppx = px;
 			Color col =Color.LightGray;
-			if (checkBox1.Checked)
+			if (checkBoxEnabled.Checked)
 			{
 				foreach(timeMarker j in markers)
 				{
@@ -166,7 +166,7 @@ namespace Fenrodex
 		}
 
 		//find the nearest marker
-		internal timeMarker testmouseOnMarker(int cursorX, int cursorY)
+		internal timeMarker testMouseOnMarker(int cursorX, int cursorY)
 		{
 			int d = 30*60;
 			timeMarker cur=null;
@@ -219,7 +219,7 @@ namespace Fenrodex
 
 		internal void checkTransit(int seconds, int lastSeconds)
 		{
-			if (checkBox1.Checked)
+			if (checkBoxEnabled.Checked)
 				foreach (timeMarker m in markers)
 				{
 					// A marker fires once when the time crosses it between ticks: passed now, not
@@ -234,7 +234,7 @@ namespace Fenrodex
 			//collect the markers into day groups
 			xml.WriteStartElement("day");
 			xml.WriteAttributeString("name",dayName);
-			xml.WriteAttributeString("enabled",checkBox1.Checked.ToString());
+			xml.WriteAttributeString("enabled",checkBoxEnabled.Checked.ToString());
 			xml.WriteWhitespace("\n");
 			foreach (timeMarker marker in markers)
 			{
@@ -271,19 +271,19 @@ namespace Fenrodex
 		}
 
 		//go through this day to find the next marker with position>seconds and if that's not on
-		//	search the next day for up to p days (future to today)
-		internal timeMarker nextAction(int seconds, int p)
+		//	search the next day for up to the given number of days (future to today)
+		internal timeMarker nextAction(int seconds, int days)
 		{
-			if (p==0)
+			if (days==0)
 				return null;
-			if (checkBox1.Checked)
+			if (checkBoxEnabled.Checked)
 			{
 				foreach(timeMarker m in markers)
 					if (m.position>seconds)
 						return m;
 			}
-			// Each step costs one of p, so the ring of seven days never recurses without end.
-			return nextDay.nextAction(-1,p-1);
+			// Each step costs one day, so the ring of seven days never recurses without end.
+			return nextDay.nextAction(-1,days-1);
 		}
 	}
 }

@@ -27,9 +27,9 @@ namespace Fenrodex
         public RectangleF headerBox = new RectangleF(0, 0, 0, 0);
         public string lastXml = "";
 
-        public timeMarker(day Day, DateTime dt, string _action)
+        public timeMarker(day day, DateTime dt, string _action)
         {
-            ownerDay = Day;
+            ownerDay = day;
             // Position is whole seconds since midnight, since a tick is 100 ns; 13:30:15 gives
             // 48615.
             position = (int)(dt.TimeOfDay.Ticks / TimeSpan.TicksPerSecond);
