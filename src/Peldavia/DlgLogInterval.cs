@@ -17,7 +17,7 @@ namespace Fenrodex.Peldavia
         /// </summary>
         internal int interval()
         {
-            return (int)numericSeconds.Value;
+            return FormChangeValue.shownValue(numericSeconds);
         }
     }
 }

@@ -80,7 +80,7 @@ namespace Fenrodex.Peldavia
         /// The number a field shows, within its minimum and maximum. Mono's NumericUpDown can keep
         /// its old Value after a one-character entry, so the text is read.
         /// </summary>
-        private static int shownValue(NumericUpDown field)
+        internal static int shownValue(NumericUpDown field)
         {
             decimal value;
             if (!decimal.TryParse(field.Text, out value))
